@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Test button that raises the saved quality-upgrade count.
+/// </summary>
+public class Addqualitytest : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	void OnClick()
+	{
+		AntiDataManager.AddIntData("UD_QUATILYUPCOUNT", 1);		
+		
+		Debug.Log(AntiDataManager.LoadIntData("UD_QUATILYUPCOUNT"));
+	}
+}

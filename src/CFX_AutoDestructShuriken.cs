@@ -1,0 +1,37 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Checks every half second and, once no particles are left, deactivates or destroys the object.
+/// </summary>
+[RequireComponent(typeof(ParticleSystem))]
+public class CFX_AutoDestructShuriken : MonoBehaviour
+{
+	public bool OnlyDeactivate;
+
+	void OnEnable()
+	{
+		StartCoroutine("CheckIfAlive");
+	}
+
+	IEnumerator CheckIfAlive()
+	{
+		while (true)
+		{
+			yield return new WaitForSeconds(0.5f);
+			if (!GetComponent<ParticleSystem>().IsAlive(true))
+			{
+				if (OnlyDeactivate)
+				{
+					this.gameObject.SetActive(false);
+				}
+				else
+				{
+					GameObject.Destroy(this.gameObject);
+				}
+				break;
+			}
+		}
+	}
+}

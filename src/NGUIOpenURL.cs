@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class NGUIOpenURL : MonoBehaviour
+{
+    public string strURL;
+
+    void OnClick()
+    {
+        Application.OpenURL(strURL);
+    }
+
+}

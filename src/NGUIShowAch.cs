@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class NGUIShowAch : MonoBehaviour
+{
+    void OnClick()
+    {
+        GooglePlayManager.ShowAchievements();
+    }
+}

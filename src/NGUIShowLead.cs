@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class NGUIShowLead : MonoBehaviour
+{
+
+    void OnClick()
+    {
+        GooglePlayManager.ShowLeaderboard();
+    }
+
+    
+}
