@@ -114,8 +114,8 @@ public class AchGold
 	/// </summary>
 	public void CheckLevelAddLV()
 	{
-		if (AntiDataManager.LoadFloatData("UD_CONSUMPTIONGOLD") > 0 &&
-		    AntiDataManager.LoadFloatData("UD_CONSUMPTIONGOLD") >= fLevelUpGold)
+		if (AntiDataManager.LoadLongData("UD_CONSUMPTIONGOLD") > 0 &&
+		    AntiDataManager.LoadLongData("UD_CONSUMPTIONGOLD") >= fLevelUpGold)
 		{
 			fAchGoldLV ++;
 			AntiDataManager.AddLongData("UD_GOLD" , fAddGoldnum);
@@ -209,11 +209,11 @@ public class AchQuality
 	{
 		if(fAchQualityLV < fLvMax)
 		{
-			if (AntiDataManager.LoadIntData("UD_QUATILYUPCOUNT") > 0 &&
-				AntiDataManager.LoadIntData("UD_QUATILYUPCOUNT") >= fLevelUpQuality)
+			if (AntiDataManager.LoadFloatData("UD_QUATILYUPCOUNT") > 0 &&
+				AntiDataManager.LoadFloatData("UD_QUATILYUPCOUNT") >= fLevelUpQuality)
 			{
 				fAchQualityLV ++;
-				AntiDataManager.SaveIntData("UD_QUATILYUPCOUNT", 0);
+				AntiDataManager.SaveFloatData("UD_QUATILYUPCOUNT", 0);
 			
 				GooglePlayManager.UnlockQualityACH();
 			

@@ -12,8 +12,8 @@ public class Addqualitytest : MonoBehaviour {
 	
 	void OnClick()
 	{
-		AntiDataManager.AddIntData("UD_QUATILYUPCOUNT", 1);		
+		AntiDataManager.AddFloatData("UD_QUATILYUPCOUNT", 1);		
 		
-		Debug.Log(AntiDataManager.LoadIntData("UD_QUATILYUPCOUNT"));
+		Debug.Log(AntiDataManager.LoadFloatData("UD_QUATILYUPCOUNT"));
 	}
 }

@@ -193,7 +193,7 @@ public class Bullet_jupian : MonoBehaviour {
 
     /// <summary>
     /// Picks a random enemy other than nowTarget that is visible (bCansee). With 1 or 0 enemies,
-    /// the result is null.
+    /// or with no other visible enemy, the result is null.
     /// </summary>
     void GetNextEnemy(GameObject nowTarget)
     {
@@ -201,16 +201,14 @@ public class Bullet_jupian : MonoBehaviour {
         try
         {
             // A single enemy must be the one just hit, so there is nothing to bounce to.
-            if (RunDatas.LST_ENEMYS.Count > 1)
+            if (RunDatas.LST_ENEMYS.Count > 1 && RunDatas.LST_ENEMYS.Exists(o => o != nowTarget && o.GetComponent<GetEnemyBody>().objEnemyBOdy.GetComponent<EnemysBehit>().bCansee))
             {
 
                 GameObject obj = RunDatas.LST_ENEMYS[Random.Range(0, RunDatas.LST_ENEMYS.Count)];
                 if (obj == nowTarget)
                 {
-                    // The retry recurses until a different, visible enemy is drawn. If no other
-                    // enemy is visible, this never ends until the stack overflows. The catch then
-                    // leaves the result null, unless the runtime terminates on the overflow
-                    // instead.
+                    // The retry recurses until a different, visible enemy is drawn; the check
+                    // above makes sure there is one.
                     GetNextEnemy(nowTarget);
                 }
                 else

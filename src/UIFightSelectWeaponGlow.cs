@@ -1,6 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Utils;
-using Assets.Scripts.Utils.Crypt;
 using CodeStage.AntiCheat.ObscuredTypes;
 
 /// <summary>

@@ -55,6 +55,7 @@ public class UIUnityAdsShowAddGold : MonoBehaviour
 
                 // Cleared so the next ad does not pay out as soon as it starts.
                 MyUnityAds.bPlayFinished = false;
+                AchievementDatas.m_cGuanggao.AddNumAndCheckLevel();  //看广告成就
 
                 Destroy(this.gameObject);
             }

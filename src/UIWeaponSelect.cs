@@ -76,7 +76,7 @@ public class UIWeaponSelect : MonoBehaviour
     void Start()
     {
         // This reads the Rocket Launcher piece count whatever weapon this button is.
-        Debug.Log("have pieces" + AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_HAVEQUALITYPIECES).ToString());
+        Debug.Log("have pieces" + AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_HAVEQUALITYPIECES).ToString());
         // This sets only the display name and the star and quality look. Equip markers, ammo and
         // properties are built only when the button is clicked.
         if (bShouwNu)
@@ -209,7 +209,7 @@ public class UIWeaponSelect : MonoBehaviour
         {
             strGunType = "Crossbow";
             //装备
-            str_select_id_1 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_NOMALWEAPON);
+            str_select_id_1 = AntiDataManager.LoadStringData(UserData.UD_EQ_NOMALWEAPON);
             // An empty or missing slot value never matches a pinyin key here, so the weapon shows
             // as not equipped.
             if (str_select_id_1 == PinyinHelper.GetPinyin(strGunType))
@@ -227,7 +227,7 @@ public class UIWeaponSelect : MonoBehaviour
         {
             strGunType = "Pistol";
             //装备
-            str_select_id_1 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_NOMALWEAPON);
+            str_select_id_1 = AntiDataManager.LoadStringData(UserData.UD_EQ_NOMALWEAPON);
             if (str_select_id_1 == PinyinHelper.GetPinyin(strGunType))
             {
                 objShowEqPos = NGUITools.AddChild(gameObject, objEqed);
@@ -243,7 +243,7 @@ public class UIWeaponSelect : MonoBehaviour
         {
             strGunType = "MachineGun";
             //装备
-            str_select_id_1 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_NOMALWEAPON);
+            str_select_id_1 = AntiDataManager.LoadStringData(UserData.UD_EQ_NOMALWEAPON);
             if (str_select_id_1 == PinyinHelper.GetPinyin(strGunType))
             {
                 objShowEqPos = NGUITools.AddChild(gameObject, objEqed);
@@ -259,8 +259,8 @@ public class UIWeaponSelect : MonoBehaviour
         {
             strGunType = "Sniper rifle";
             //装备
-            str_select_id_1 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON1);
-            str_select_id_2 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON2);
+            str_select_id_1 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON1);
+            str_select_id_2 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON2);
             if (str_select_id_1 == PinyinHelper.GetPinyin(strGunType) || str_select_id_2 == PinyinHelper.GetPinyin(strGunType))
             {
                 objShowEqPos = NGUITools.AddChild(gameObject, objEqed);
@@ -276,8 +276,8 @@ public class UIWeaponSelect : MonoBehaviour
         {
             strGunType = "Cold Gun";
             //装备
-            str_select_id_1 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON1);
-            str_select_id_2 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON2);
+            str_select_id_1 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON1);
+            str_select_id_2 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON2);
             if (str_select_id_1 == PinyinHelper.GetPinyin(strGunType) || str_select_id_2 == PinyinHelper.GetPinyin(strGunType))
             {
                 objShowEqPos = NGUITools.AddChild(gameObject, objEqed);
@@ -293,8 +293,8 @@ public class UIWeaponSelect : MonoBehaviour
         {
             strGunType = "Rocket Launcher";
             //装备
-            str_select_id_1 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON1);
-            str_select_id_2 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON2);
+            str_select_id_1 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON1);
+            str_select_id_2 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON2);
             if (str_select_id_1 == PinyinHelper.GetPinyin(strGunType) || str_select_id_2 == PinyinHelper.GetPinyin(strGunType))
             {
                 objShowEqPos = NGUITools.AddChild(gameObject, objEqed);
@@ -310,8 +310,8 @@ public class UIWeaponSelect : MonoBehaviour
         {
             strGunType = "Gattling";
             //装备
-            str_select_id_1 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON1);
-            str_select_id_2 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON2);
+            str_select_id_1 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON1);
+            str_select_id_2 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON2);
             if (str_select_id_1 == PinyinHelper.GetPinyin(strGunType) || str_select_id_2 == PinyinHelper.GetPinyin(strGunType))
             {
                 objShowEqPos = NGUITools.AddChild(gameObject, objEqed);
@@ -327,8 +327,8 @@ public class UIWeaponSelect : MonoBehaviour
         {
             strGunType = "Sawblade Gun";
             //装备
-            str_select_id_1 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON1);
-            str_select_id_2 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON2);
+            str_select_id_1 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON1);
+            str_select_id_2 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON2);
             if (str_select_id_1 == PinyinHelper.GetPinyin(strGunType) || str_select_id_2 == PinyinHelper.GetPinyin(strGunType))
             {
                 objShowEqPos = NGUITools.AddChild(gameObject, objEqed);
@@ -344,8 +344,8 @@ public class UIWeaponSelect : MonoBehaviour
         {
             strGunType = "Soundwave Gun";
             //装备
-            str_select_id_1 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON1);
-            str_select_id_2 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON2);
+            str_select_id_1 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON1);
+            str_select_id_2 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON2);
             if (str_select_id_1 == PinyinHelper.GetPinyin(strGunType) || str_select_id_2 == PinyinHelper.GetPinyin(strGunType))
             {
                 objShowEqPos = NGUITools.AddChild(gameObject, objEqed);
@@ -361,8 +361,8 @@ public class UIWeaponSelect : MonoBehaviour
         {
             strGunType = "Shotgun";
             //装备
-            str_select_id_1 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON1);
-            str_select_id_2 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON2);
+            str_select_id_1 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON1);
+            str_select_id_2 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON2);
             if (str_select_id_1 == PinyinHelper.GetPinyin(strGunType) || str_select_id_2 == PinyinHelper.GetPinyin(strGunType))
             {
                 objShowEqPos = NGUITools.AddChild(gameObject, objEqed);
@@ -378,8 +378,8 @@ public class UIWeaponSelect : MonoBehaviour
         {
             strGunType = "Laser Gun";
             //装备
-            str_select_id_1 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON1);
-            str_select_id_2 = AntiDataManager.LoadStringData(GameDatas.DATA_EQ_SPWEAPON2);
+            str_select_id_1 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON1);
+            str_select_id_2 = AntiDataManager.LoadStringData(UserData.UD_EQ_SPWEAPON2);
             if (str_select_id_1 == PinyinHelper.GetPinyin(strGunType) || str_select_id_2 == PinyinHelper.GetPinyin(strGunType))
             {
                 objShowEqPos = NGUITools.AddChild(gameObject, objEqed);
@@ -481,68 +481,68 @@ public class UIWeaponSelect : MonoBehaviour
         //弩
         if (strWeaponType == (PinyinHelper.GetPinyin("Crossbow")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_STARTS);
         }
         //手枪
         if (strWeaponType == (PinyinHelper.GetPinyin("Pistol")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_STARTS);
         }
         //自动步枪
         if (strWeaponType == (PinyinHelper.GetPinyin("MachineGun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_STARTS);
         }
         //狙击
         if (strWeaponType == (PinyinHelper.GetPinyin("Sniper rifle")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_STARTS);
         }
         //冷冻
         if (strWeaponType == (PinyinHelper.GetPinyin("Cold Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_STARTS);
         }
         //导弹
         if (strWeaponType == (PinyinHelper.GetPinyin("Rocket Launcher")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_STARTS);
         }
         //加特林
         if (strWeaponType == (PinyinHelper.GetPinyin("Gattling")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_STARTS);
         }
         //锯片
         if (strWeaponType == (PinyinHelper.GetPinyin("Sawblade Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_STARTS);
         }
         //声波
         if (strWeaponType == (PinyinHelper.GetPinyin("Soundwave Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_STARTS);
         }
         //散弹
         if (strWeaponType == (PinyinHelper.GetPinyin("Shotgun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_STARTS);
         }
         //激光
         if (strWeaponType == (PinyinHelper.GetPinyin("Laser Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_STARTS);
         }
         // ShowStarts expects a count from 0 to 6. Anything above 6 fills every star.
         ShowStarts(strBuyWpStarts);
@@ -582,68 +582,68 @@ public class UIWeaponSelect : MonoBehaviour
         //弩
         if (strWeaponType == (PinyinHelper.GetPinyin("Crossbow")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_STARTS);
         }
         //手枪
         if (strWeaponType == (PinyinHelper.GetPinyin("Pistol")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_STARTS);
         }
         //自动步枪
         if (strWeaponType == (PinyinHelper.GetPinyin("MachineGun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_STARTS);
         }
         //狙击
         if (strWeaponType == (PinyinHelper.GetPinyin("Sniper rifle")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_STARTS);
         }
         //冷冻
         if (strWeaponType == (PinyinHelper.GetPinyin("Cold Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_STARTS);
         }
         //导弹
         if (strWeaponType == (PinyinHelper.GetPinyin("Rocket Launcher")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_STARTS);
         }
         //加特林
         if (strWeaponType == (PinyinHelper.GetPinyin("Gattling")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_STARTS);
         }
         //锯片
         if (strWeaponType == (PinyinHelper.GetPinyin("Sawblade Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_STARTS);
         }
         //声波
         if (strWeaponType == (PinyinHelper.GetPinyin("Soundwave Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_STARTS);
         }
         //散弹
         if (strWeaponType == (PinyinHelper.GetPinyin("Shotgun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_STARTS);
         }
         //激光
         if (strWeaponType == (PinyinHelper.GetPinyin("Laser Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_STARTS).ToString());
-            strBuyWpStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_STARTS);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_STARTS).ToString());
+            strBuyWpStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_STARTS);
         }
         // The effect is created at the star's world position with no parent, so it does not move
         // with the UI.
@@ -658,78 +658,78 @@ public class UIWeaponSelect : MonoBehaviour
         //弩
         if (strWeaponType == (PinyinHelper.GetPinyin("Crossbow")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_QUALITY).ToString());
-            strBuyWpQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_QUALITY);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_QUALITY).ToString());
+            strBuyWpQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_QUALITY);
             ShowQuality(strBuyWpQuality, bShowIco);
         }
         //手枪
         if (strWeaponType == (PinyinHelper.GetPinyin("Pistol")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_QUALITY).ToString());
-            strBuyWpQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_QUALITY);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_QUALITY).ToString());
+            strBuyWpQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_QUALITY);
             ShowQuality(strBuyWpQuality, bShowIco);
         }
         //自动步枪
         if (strWeaponType == (PinyinHelper.GetPinyin("MachineGun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_QUALITY).ToString());
-            strBuyWpQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_QUALITY);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_QUALITY).ToString());
+            strBuyWpQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_QUALITY);
             ShowQuality(strBuyWpQuality, bShowIco);
         }
         //狙击
         if (strWeaponType == (PinyinHelper.GetPinyin("Sniper rifle")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_QUALITY).ToString());
-            strBuyWpQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_QUALITY);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_QUALITY).ToString());
+            strBuyWpQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_QUALITY);
             ShowQuality(strBuyWpQuality, bShowIco);
         }
         //冷冻
         if (strWeaponType == (PinyinHelper.GetPinyin("Cold Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_QUALITY).ToString());
-            strBuyWpQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_QUALITY);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_QUALITY).ToString());
+            strBuyWpQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_QUALITY);
             ShowQuality(strBuyWpQuality, bShowIco);
         }
         //导弹
         if (strWeaponType == (PinyinHelper.GetPinyin("Rocket Launcher")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_QUALITY).ToString());
-            strBuyWpQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_QUALITY);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_QUALITY).ToString());
+            strBuyWpQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_QUALITY);
             ShowQuality(strBuyWpQuality, bShowIco);
         }
         //加特林
         if (strWeaponType == (PinyinHelper.GetPinyin("Gattling")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_QUALITY).ToString());
-            strBuyWpQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_QUALITY);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_QUALITY).ToString());
+            strBuyWpQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_QUALITY);
             ShowQuality(strBuyWpQuality, bShowIco);
         }
         //锯片
         if (strWeaponType == (PinyinHelper.GetPinyin("Sawblade Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_QUALITY).ToString());
-            strBuyWpQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_QUALITY);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_QUALITY).ToString());
+            strBuyWpQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_QUALITY);
             ShowQuality(strBuyWpQuality, bShowIco);
         }
         //声波
         if (strWeaponType == (PinyinHelper.GetPinyin("Soundwave Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_QUALITY).ToString());
-            strBuyWpQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_QUALITY);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_QUALITY).ToString());
+            strBuyWpQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_QUALITY);
             ShowQuality(strBuyWpQuality, bShowIco);
         }
         //散弹
         if (strWeaponType == (PinyinHelper.GetPinyin("Shotgun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_QUALITY).ToString());
-            strBuyWpQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_QUALITY);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_QUALITY).ToString());
+            strBuyWpQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_QUALITY);
             ShowQuality(strBuyWpQuality, bShowIco);
         }
         //激光
         if (strWeaponType == (PinyinHelper.GetPinyin("Laser Gun")))
         {
-            Debug.Log(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_QUALITY).ToString());
-            strBuyWpQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_QUALITY);
+            Debug.Log(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_QUALITY).ToString());
+            strBuyWpQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_QUALITY);
             ShowQuality(strBuyWpQuality, bShowIco);
         }
     }
@@ -862,7 +862,7 @@ public class UIWeaponSelect : MonoBehaviour
             objAmmoShow.GetComponent<UILabel>().text = "∞";
             objBuyAmmoGOld.GetComponent<UILabel>().text = "0";
 
-            int tmpBowHaveQualityPieces = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_HAVEQUALITYPIECES);
+            int tmpBowHaveQualityPieces = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_HAVEQUALITYPIECES);
             objHaveQualityPieces.GetComponent<UILabel>().text = tmpBowHaveQualityPieces.ToString();
 
             // Once the pieces reach the requirement, the label shows need/need, the bar is full
@@ -882,8 +882,8 @@ public class UIWeaponSelect : MonoBehaviour
                 objBuyQualityPrg.GetComponent<UISlider>().value = (float)tmpBowHaveQualityPieces / DefaultWeaponDatas.BOW_LEVELUP_QUALITYPIECES;
                 objPieceFullEfx.SetActive(false);
             }
-            int tmpBowStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_STARTS);
-            int tmpBowQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_QUALITY);
+            int tmpBowStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_STARTS);
+            int tmpBowQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_QUALITY);
             // Both stars at 6 or more and quality at 5 or more count as fully maxed. Either one
             // alone still shows an upgrade cost.
             if (tmpBowStarts >= 6 && tmpBowQuality >= 5)
@@ -918,7 +918,7 @@ public class UIWeaponSelect : MonoBehaviour
             objAmmoShow.GetComponent<UILabel>().text = "∞";
             objBuyAmmoGOld.GetComponent<UILabel>().text = "0";
 
-            int tmpPistolHaveQualityPieces = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_HAVEQUALITYPIECES);
+            int tmpPistolHaveQualityPieces = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_HAVEQUALITYPIECES);
             objHaveQualityPieces.GetComponent<UILabel>().text = tmpPistolHaveQualityPieces.ToString();
 
             if (tmpPistolHaveQualityPieces >= DefaultWeaponDatas.PISTOL_LEVELUP_QUALITYPIECES)
@@ -933,8 +933,8 @@ public class UIWeaponSelect : MonoBehaviour
                 objBuyQualityPrg.GetComponent<UISlider>().value = (float)tmpPistolHaveQualityPieces / DefaultWeaponDatas.PISTOL_LEVELUP_QUALITYPIECES;
                 objPieceFullEfx.SetActive(false);
             }
-            int tmpPistolStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_STARTS);
-            int tmpPistolQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_QUALITY);
+            int tmpPistolStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_STARTS);
+            int tmpPistolQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_QUALITY);
             if (tmpPistolStarts >= 6 && tmpPistolQuality >= 5)
             {
                 objBuyStartGOld.GetComponent<UILabel>().text = "Star MAX";
@@ -961,7 +961,7 @@ public class UIWeaponSelect : MonoBehaviour
             objAmmoShow.GetComponent<UILabel>().text = "∞";
             objBuyAmmoGOld.GetComponent<UILabel>().text = "0";
 
-            int tmpMachginGunHaveQualityPieces = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_HAVEQUALITYPIECES);
+            int tmpMachginGunHaveQualityPieces = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_HAVEQUALITYPIECES);
             objHaveQualityPieces.GetComponent<UILabel>().text = tmpMachginGunHaveQualityPieces.ToString();
 
             if (tmpMachginGunHaveQualityPieces >= DefaultWeaponDatas.MACHINEGUN_LEVELUP_QUALITYPIECES)
@@ -976,8 +976,8 @@ public class UIWeaponSelect : MonoBehaviour
                 objBuyQualityPrg.GetComponent<UISlider>().value = (float)tmpMachginGunHaveQualityPieces / DefaultWeaponDatas.MACHINEGUN_LEVELUP_QUALITYPIECES;
                 objPieceFullEfx.SetActive(false);
             }
-            int tmpMachginGunStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_STARTS);
-            int tmpMachginGunQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_QUALITY);
+            int tmpMachginGunStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_STARTS);
+            int tmpMachginGunQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_QUALITY);
             if (tmpMachginGunStarts >= 6 && tmpMachginGunQuality >= 5)
             {
                 objBuyStartGOld.GetComponent<UILabel>().text = "Star MAX";
@@ -1000,12 +1000,12 @@ public class UIWeaponSelect : MonoBehaviour
         if (strWeaponType == (PinyinHelper.GetPinyin("Sniper rifle")))
         {
             // Special weapons keep current and maximum ammo as separate saved values.
-            strNowammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_AMMONOW);
-            strMaxammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_AMMOSMAX);
+            strNowammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_AMMONOW);
+            strMaxammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_AMMOMAX);
             objAmmoShow.GetComponent<UILabel>().text = strNowammo.ToString() + "/" + strMaxammo.ToString();
             objBuyAmmoGOld.GetComponent<UILabel>().text = DefaultWeaponDatas.SNIPERRIFLE_BUJI_BUYAMMOGOLD.ToString();
 
-            int tmpSniperRifleHaveQualityPieces = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_HAVEQUALITYPIECES);
+            int tmpSniperRifleHaveQualityPieces = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_HAVEQUALITYPIECES);
             objHaveQualityPieces.GetComponent<UILabel>().text = tmpSniperRifleHaveQualityPieces.ToString();
 
             if (tmpSniperRifleHaveQualityPieces >= DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_QUALITYPIECES)
@@ -1020,8 +1020,8 @@ public class UIWeaponSelect : MonoBehaviour
                 objBuyQualityPrg.GetComponent<UISlider>().value = (float)tmpSniperRifleHaveQualityPieces / DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_QUALITYPIECES;
                 objPieceFullEfx.SetActive(false);
             }
-            int tmpSniperRifleStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_STARTS);
-            int tmpSniperRifleQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_QUALITY);
+            int tmpSniperRifleStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_STARTS);
+            int tmpSniperRifleQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_QUALITY);
             if (tmpSniperRifleStarts >= 6 && tmpSniperRifleQuality >= 5)
             {
                 objBuyStartGOld.GetComponent<UILabel>().text = "Star MAX";
@@ -1043,12 +1043,12 @@ public class UIWeaponSelect : MonoBehaviour
         //冷冻
         if (strWeaponType == (PinyinHelper.GetPinyin("Cold Gun")))
         {
-            strNowammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_AMMONOW);
-            strMaxammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_AMMOSMAX);
+            strNowammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_AMMONOW);
+            strMaxammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_AMMOMAX);
             objAmmoShow.GetComponent<UILabel>().text = strNowammo.ToString() + "/" + strMaxammo.ToString();
             objBuyAmmoGOld.GetComponent<UILabel>().text = DefaultWeaponDatas.COOL_BUJI_BUYAMMOGOLD.ToString();
 
-            int tmpColdHaveQualityPieces = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_HAVEQUALITYPIECES);
+            int tmpColdHaveQualityPieces = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_HAVEQUALITYPIECES);
             objHaveQualityPieces.GetComponent<UILabel>().text = tmpColdHaveQualityPieces.ToString();
 
             if (tmpColdHaveQualityPieces >= DefaultWeaponDatas.COOL_LEVELUP_QUALITYPIECES)
@@ -1063,8 +1063,8 @@ public class UIWeaponSelect : MonoBehaviour
                 objBuyQualityPrg.GetComponent<UISlider>().value = (float)tmpColdHaveQualityPieces / DefaultWeaponDatas.COOL_LEVELUP_QUALITYPIECES;
                 objPieceFullEfx.SetActive(false);
             }
-            int tmpColdStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_STARTS);
-            int tmpColdQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_QUALITY);
+            int tmpColdStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_STARTS);
+            int tmpColdQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_QUALITY);
             if (tmpColdStarts >= 6 && tmpColdQuality >= 5)
             {
                 objBuyStartGOld.GetComponent<UILabel>().text = "Star MAX";
@@ -1086,12 +1086,12 @@ public class UIWeaponSelect : MonoBehaviour
         //导弹
         if (strWeaponType == (PinyinHelper.GetPinyin("Rocket Launcher")))
         {
-            strNowammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_AMMONOW);
-            strMaxammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_AMMOSMAX);
+            strNowammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_AMMONOW);
+            strMaxammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_AMMOMAX);
             objAmmoShow.GetComponent<UILabel>().text = strNowammo.ToString() + "/" + strMaxammo.ToString();
             objBuyAmmoGOld.GetComponent<UILabel>().text = DefaultWeaponDatas.ROCK_BUJI_BUYAMMOGOLD.ToString();
 
-            int tmpRockHaveQualityPieces = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_HAVEQUALITYPIECES);
+            int tmpRockHaveQualityPieces = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_HAVEQUALITYPIECES);
             objHaveQualityPieces.GetComponent<UILabel>().text = tmpRockHaveQualityPieces.ToString();
 
             if (tmpRockHaveQualityPieces >= DefaultWeaponDatas.ROCK_LEVELUP_QUALITYPIECES)
@@ -1106,8 +1106,8 @@ public class UIWeaponSelect : MonoBehaviour
                 objBuyQualityPrg.GetComponent<UISlider>().value = (float)tmpRockHaveQualityPieces / DefaultWeaponDatas.ROCK_LEVELUP_QUALITYPIECES;
                 objPieceFullEfx.SetActive(false);
             }
-            int tmpRockStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_STARTS);
-            int tmpRockQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_QUALITY);
+            int tmpRockStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_STARTS);
+            int tmpRockQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_QUALITY);
             if (tmpRockStarts >= 6 && tmpRockQuality >= 5)
             {
                 objBuyStartGOld.GetComponent<UILabel>().text = "Star MAX";
@@ -1129,12 +1129,12 @@ public class UIWeaponSelect : MonoBehaviour
         //加特林
         if (strWeaponType == (PinyinHelper.GetPinyin("Gattling")))
         {
-            strNowammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_AMMONOW);
-            strMaxammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_AMMOSMAX);
+            strNowammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_AMMONOW);
+            strMaxammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_AMMOMAX);
             objAmmoShow.GetComponent<UILabel>().text = strNowammo.ToString() + "/" + strMaxammo.ToString();
             objBuyAmmoGOld.GetComponent<UILabel>().text = DefaultWeaponDatas.JIATELIN_BUJI_BUYAMMOGOLD.ToString();
 
-            int tmpGattlingHaveQualityPieces = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_HAVEQUALITYPIECES);
+            int tmpGattlingHaveQualityPieces = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_HAVEQUALITYPIECES);
             objHaveQualityPieces.GetComponent<UILabel>().text = tmpGattlingHaveQualityPieces.ToString();
 
             if (tmpGattlingHaveQualityPieces >= DefaultWeaponDatas.JIATELIN_LEVELUP_QUALITYPIECES)
@@ -1149,8 +1149,8 @@ public class UIWeaponSelect : MonoBehaviour
                 objBuyQualityPrg.GetComponent<UISlider>().value = (float)tmpGattlingHaveQualityPieces / DefaultWeaponDatas.JIATELIN_LEVELUP_QUALITYPIECES;
                 objPieceFullEfx.SetActive(false);
             }
-            int tmpGattlingStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_STARTS);
-            int tmpGattlingQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_QUALITY);
+            int tmpGattlingStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_STARTS);
+            int tmpGattlingQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_QUALITY);
             if (tmpGattlingStarts >= 6 && tmpGattlingQuality >= 5)
             {
                 objBuyStartGOld.GetComponent<UILabel>().text = "Star MAX";
@@ -1172,12 +1172,12 @@ public class UIWeaponSelect : MonoBehaviour
         //锯片
         if (strWeaponType == (PinyinHelper.GetPinyin("Sawblade Gun")))
         {
-            strNowammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_AMMONOW);
-            strMaxammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_AMMOSMAX);
+            strNowammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_AMMONOW);
+            strMaxammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_AMMOMAX);
             objAmmoShow.GetComponent<UILabel>().text = strNowammo.ToString() + "/" + strMaxammo.ToString();
             objBuyAmmoGOld.GetComponent<UILabel>().text = DefaultWeaponDatas.JUPIAN_BUJI_BUYAMMOGOLD.ToString();
 
-            int tmpJuPianHaveQualityPieces = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_HAVEQUALITYPIECES);
+            int tmpJuPianHaveQualityPieces = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_HAVEQUALITYPIECES);
             objHaveQualityPieces.GetComponent<UILabel>().text = tmpJuPianHaveQualityPieces.ToString();
 
             if (tmpJuPianHaveQualityPieces >= DefaultWeaponDatas.JUPIAN_LEVELUP_QUALITYPIECES)
@@ -1192,8 +1192,8 @@ public class UIWeaponSelect : MonoBehaviour
                 objBuyQualityPrg.GetComponent<UISlider>().value = (float)tmpJuPianHaveQualityPieces / DefaultWeaponDatas.JUPIAN_LEVELUP_QUALITYPIECES;
                 objPieceFullEfx.SetActive(false);
             }
-            int tmpJuPianStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_STARTS);
-            int tmpJuPianQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_QUALITY);
+            int tmpJuPianStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_STARTS);
+            int tmpJuPianQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_QUALITY);
             if (tmpJuPianStarts >= 6 && tmpJuPianQuality >= 5)
             {
                 objBuyStartGOld.GetComponent<UILabel>().text = "Star MAX";
@@ -1215,12 +1215,12 @@ public class UIWeaponSelect : MonoBehaviour
         //声波
         if (strWeaponType == (PinyinHelper.GetPinyin("Soundwave Gun")))
         {
-            strNowammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_AMMONOW);
-            strMaxammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_AMMOSMAX);
+            strNowammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_AMMONOW);
+            strMaxammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_AMMOMAX);
             objAmmoShow.GetComponent<UILabel>().text = strNowammo.ToString() + "/" + strMaxammo.ToString();
             objBuyAmmoGOld.GetComponent<UILabel>().text = DefaultWeaponDatas.SHENGBO_BUJI_BUYAMMOGOLD.ToString();
 
-            int tmpShengboHaveQualityPieces = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_HAVEQUALITYPIECES);
+            int tmpShengboHaveQualityPieces = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_HAVEQUALITYPIECES);
             objHaveQualityPieces.GetComponent<UILabel>().text = tmpShengboHaveQualityPieces.ToString();
 
             if (tmpShengboHaveQualityPieces >= DefaultWeaponDatas.SHENGBO_LEVELUP_QUALITYPIECES)
@@ -1235,8 +1235,8 @@ public class UIWeaponSelect : MonoBehaviour
                 objBuyQualityPrg.GetComponent<UISlider>().value = (float)tmpShengboHaveQualityPieces / DefaultWeaponDatas.SHENGBO_LEVELUP_QUALITYPIECES;
                 objPieceFullEfx.SetActive(false);
             }
-            int tmpShengboStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_STARTS);
-            int tmpShengboQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_QUALITY);
+            int tmpShengboStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_STARTS);
+            int tmpShengboQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_QUALITY);
             if (tmpShengboStarts >= 6 && tmpShengboQuality >= 5)
             {
                 objBuyStartGOld.GetComponent<UILabel>().text = "Star MAX";
@@ -1258,14 +1258,14 @@ public class UIWeaponSelect : MonoBehaviour
         //散弹
         if (strWeaponType == (PinyinHelper.GetPinyin("Shotgun")))
         {
-            strNowammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_AMMONOW);
+            strNowammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_AMMONOW);
             // This weapon's maximum-ammo key is spelled AMMOMAX, not AMMOSMAX like the others.
             // Keep that spelling if you edit this branch.
-            strMaxammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_AMMOMAX);
+            strMaxammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_AMMOMAX);
             objAmmoShow.GetComponent<UILabel>().text = strNowammo.ToString() + "/" + strMaxammo.ToString();
             objBuyAmmoGOld.GetComponent<UILabel>().text = DefaultWeaponDatas.SANDAN_BUJI_BUYAMMOGOLD.ToString();
 
-            int tmpSanDanHaveQualityPieces = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_HAVEQUALITYPIECES);
+            int tmpSanDanHaveQualityPieces = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_HAVEQUALITYPIECES);
             objHaveQualityPieces.GetComponent<UILabel>().text = tmpSanDanHaveQualityPieces.ToString();
 
             if (tmpSanDanHaveQualityPieces >= DefaultWeaponDatas.SANDAN_LEVELUP_QUALITYPIECES)
@@ -1280,8 +1280,8 @@ public class UIWeaponSelect : MonoBehaviour
                 objBuyQualityPrg.GetComponent<UISlider>().value = (float)tmpSanDanHaveQualityPieces / DefaultWeaponDatas.SANDAN_LEVELUP_QUALITYPIECES;
                 objPieceFullEfx.SetActive(false);
             }
-            int tmpSanDanStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_STARTS);
-            int tmpSanDanQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_QUALITY);
+            int tmpSanDanStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_STARTS);
+            int tmpSanDanQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_QUALITY);
             if (tmpSanDanStarts >= 6 && tmpSanDanQuality >= 5)
             {
                 objBuyStartGOld.GetComponent<UILabel>().text = "Star MAX";
@@ -1303,12 +1303,12 @@ public class UIWeaponSelect : MonoBehaviour
         //激光
         if (strWeaponType == (PinyinHelper.GetPinyin("Laser Gun")))
         {
-            strNowammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_AMMONOW);
-            strMaxammo = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_AMMOMAX);
+            strNowammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_AMMONOW);
+            strMaxammo = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_AMMOMAX);
             objAmmoShow.GetComponent<UILabel>().text = strNowammo.ToString() + "/" + strMaxammo.ToString();
             objBuyAmmoGOld.GetComponent<UILabel>().text = DefaultWeaponDatas.JIGUANG_BUJI_BUYAMMOGOLD.ToString();
 
-            int tmpJiGuangHaveQualityPieces = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_HAVEQUALITYPIECES);
+            int tmpJiGuangHaveQualityPieces = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_HAVEQUALITYPIECES);
             objHaveQualityPieces.GetComponent<UILabel>().text = tmpJiGuangHaveQualityPieces.ToString();
 
             if (tmpJiGuangHaveQualityPieces >= DefaultWeaponDatas.JIGUANG_LEVELUP_QUALITYPIECES)
@@ -1323,8 +1323,8 @@ public class UIWeaponSelect : MonoBehaviour
                 objBuyQualityPrg.GetComponent<UISlider>().value = (float)tmpJiGuangHaveQualityPieces / DefaultWeaponDatas.JIGUANG_LEVELUP_QUALITYPIECES;
                 objPieceFullEfx.SetActive(false);
             }
-            int tmpJiGuangStarts = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_STARTS);
-            int tmpJiGuangQuality = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_QUALITY);
+            int tmpJiGuangStarts = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_STARTS);
+            int tmpJiGuangQuality = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_QUALITY);
             if (tmpJiGuangStarts >= 6 && tmpJiGuangQuality >= 5)
             {
                 objBuyStartGOld.GetComponent<UILabel>().text = "Star MAX";
@@ -1365,23 +1365,23 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_UPDOUBLEPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_UPDOUBLEPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.BOW_LEVELMAX_DOUBLEPOWER;
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_UPFIREPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_UPFIREPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.BOW_LEVELMAX_POWER;
             }//攻击
             if (strPropertyType == "Speed")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_UPFIRESPEEDLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_UPFIRESPEEDLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.BOW_LEVELMAX_FIRESPEED;
             }//射速
             if (strPropertyType == "Repel")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_UPFIREMOVEBACKLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_UPFIREMOVEBACKLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.BOW_LEVELMAX_FIREMOVEBACK;
             }//击退
             if (strPropertyType == "Range") { }
@@ -1394,23 +1394,23 @@ public class UIWeaponSelect : MonoBehaviour
         {
             if (strPropertyType == "Cross") //破击
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_UPSHOTBREAKLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_UPSHOTBREAKLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.PISTOL_LEVELMAX_SHOTBREAK;
             }
             if (strPropertyType == "Critical")//暴击
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_UPDOUBLEPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_UPDOUBLEPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.PISTOL_LEVELMAX_DOUBLEPOWER;
             }
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")//攻击
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_UPFIREPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_UPFIREPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.PISTOL_LEVELMAX_POWER;
             }
             if (strPropertyType == "Speed")//射速
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_UPFIRESPEEDLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_UPFIRESPEEDLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.PISTOL_LEVELMAX_FIRESPEED;
             }
             if (strPropertyType == "Repel") { }
@@ -1424,18 +1424,18 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_UPDOUBLEPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_UPDOUBLEPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.MACHINEGUN_LEVELMAX_DOUBLEPOWER;
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_UPFIREPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_UPFIREPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.MACHINEGUN_LEVELMAX_POWER;
             }//攻击
             if (strPropertyType == "Speed")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_UPFIRESPEEDLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_UPFIRESPEEDLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.MACHINEGUN_LEVELMAX_FIRESPEED;
             }//射速
             if (strPropertyType == "Repel") { }
@@ -1448,30 +1448,30 @@ public class UIWeaponSelect : MonoBehaviour
         {
             if (strPropertyType == "Cross")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPSHOTBREAKLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPSHOTBREAKLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_SHOTBREAK;
             }//破击
             if (strPropertyType == "Critical")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPDOUBLEPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPDOUBLEPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_DOUBLEPOWER;
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPFIREPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPFIREPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_POWER;
             }//攻击
             if (strPropertyType == "Speed")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPFIRESPEEDLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPFIRESPEEDLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_FIRESPEED;
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPRELOADTIMELEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPRELOADTIMELEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_RELOADTIME;
             }//换弹
             if (strPropertyType == "Slow") { }
@@ -1479,7 +1479,7 @@ public class UIWeaponSelect : MonoBehaviour
             // by LoadAmmo.
             if (strPropertyType == "Ammo")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPAMMOLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPAMMOLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_AMMO;
             }
         }
@@ -1489,35 +1489,35 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPDOUBLEPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPDOUBLEPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.COOL_LEVELMAX_DOUBLEPOWER;
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPFIREPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPFIREPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.COOL_LEVELMAX_POWER;
             }//攻击
             if (strPropertyType == "Speed")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPFIRESPEEDLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPFIRESPEEDLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.COOL_LEVELMAX_FIRESPEED;
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPRANGELEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPRANGELEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.COOL_LEVELMAX_RANGE;
             }//范围
             if (strPropertyType == "Reload") { }
             if (strPropertyType == "Slow")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPSLOWTIMELEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPSLOWTIMELEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.COOL_LEVELMAX_SLOWTIME;
             }//减速
             if (strPropertyType == "Ammo")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPAMMOLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPAMMOLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.COOL_LEVELMAX_AMMO;
             }
         }
@@ -1527,31 +1527,31 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_UPDOUBLEPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_UPDOUBLEPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.ROCK_LEVELMAX_DOUBLEPOWER;
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_UPFIREPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_UPFIREPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.ROCK_LEVELMAX_POWER;
             }//攻击
             if (strPropertyType == "Speed")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_UPFIRESPEEDLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_UPFIRESPEEDLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.ROCK_LEVELMAX_FIRESPEED;
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_UPRANGELEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_UPRANGELEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.ROCK_LEVELMAX_RANGE;
             }//范围
             if (strPropertyType == "Reload") { }
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Ammo")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_UPAMMOLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_UPAMMOLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.ROCK_LEVELMAX_AMMO;
             }
         }
@@ -1561,31 +1561,31 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_UPDOUBLEPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_UPDOUBLEPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JIATELIN_LEVELMAX_DOUBLEPOWER;
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_UPFIREPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_UPFIREPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JIATELIN_LEVELMAX_POWER;
             }//攻击
             if (strPropertyType == "Speed")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_UPFIRESPEEDLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_UPFIRESPEEDLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JIATELIN_LEVELMAX_FIRESPEED;
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_UPRELOADTIMELEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_UPRELOADTIMELEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JIATELIN_LEVELMAX_RELOADTIME;
             }//换弹
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Ammo")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_UPAMMOLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_UPAMMOLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JIATELIN_LEVELMAX_AMMO;
             }
         }
@@ -1595,35 +1595,35 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPDOUBLEPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPDOUBLEPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JUPIAN_LEVELMAX_DOUBLEPOWER;
             }//暴击
             if (strPropertyType == "Ejects")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPEJECTNUMLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPEJECTNUMLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JUPIAN_LEVELMAX_EJECTNUM;
             }//弹射
             if (strPropertyType == "Power")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPFIREPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPFIREPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JUPIAN_LEVELMAX_POWER;
             }//攻击
             if (strPropertyType == "Speed")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPFIRESPEEDLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPFIRESPEEDLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JUPIAN_LEVELMAX_FIRESPEED;
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPRELOADTIMELEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPRELOADTIMELEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JUPIAN_LEVELMAX_RELOADTIME;
             }//换弹
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Ammo")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPAMMOLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPAMMOLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JUPIAN_LEVELMAX_AMMO;
             }
         }
@@ -1633,35 +1633,35 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPDOUBLEPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPDOUBLEPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SHENGBO_LEVELMAX_DOUBLEPOWER;
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPFIREPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPFIREPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SHENGBO_LEVELMAX_POWER;
             }//攻击
             if (strPropertyType == "Speed")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPFIRESPEEDLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPFIRESPEEDLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SHENGBO_LEVELMAX_FIRESPEED;
             }//射速
             if (strPropertyType == "Repel")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPFIREMOVEBACKLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPFIREMOVEBACKLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SHENGBO_LEVELMAX_FIREMOVEBACK;
             }//击退
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPRELOADTIMELEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPRELOADTIMELEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SHENGBO_LEVELMAX_RELOADTIME;
             }//换弹
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Ammo")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPAMMOLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPAMMOLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SHENGBO_LEVELMAX_AMMO;
             }
         }
@@ -1671,36 +1671,36 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPDOUBLEPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPDOUBLEPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SANDAN_LEVELMAX_DOUBLEPOWER;
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPFIREPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPFIREPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SANDAN_LEVELMAX_POWER;
             }//攻击
             if (strPropertyType == "Speed")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPFIRESPEEDLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPFIRESPEEDLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SANDAN_LEVELMAX_FIRESPEED;
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPRELOADTIMELEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPRELOADTIMELEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SANDAN_LEVELMAX_RELOADTIME;
             }//换弹
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Bullets")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPBULLETNUMLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPBULLETNUMLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SANDAN_LEVELMAX_BULLETNUM;
             }//弹道
             if (strPropertyType == "Ammo")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPAMMOLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPAMMOLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.SANDAN_LEVELMAX_AMMO;
             }
         }
@@ -1710,31 +1710,31 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_UPDOUBLEPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_UPDOUBLEPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JIGUANG_LEVELMAX_DOUBLEPOWER;
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_UPFIREPOWERLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_UPFIREPOWERLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JIGUANG_LEVELMAX_POWER;
             }//攻击
             if (strPropertyType == "Speed")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_UPFIRESPEEDLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_UPFIRESPEEDLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JIGUANG_LEVELMAX_FIRESPEED;
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_UPRELOADTIMELEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_UPRELOADTIMELEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JIGUANG_LEVELMAX_RELOADTIME;
             }//换弹
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Ammo")
             {
-                strNowlv = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_UPAMMOLEVEL).ToString();
+                strNowlv = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_UPAMMOLEVEL).ToString();
                 nMaxlv = DefaultWeaponDatas.JIGUANG_LEVELMAX_AMMO;
             }
         }
@@ -1824,28 +1824,28 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_UPDOUBLEPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_UPDOUBLEPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.BOW_LEVELMAX_DOUBLEPOWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_DOUBLEPOWER), DefaultWeaponDatas.BOW_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_DOUBLEPOWER), DefaultWeaponDatas.BOW_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_UPFIREPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_UPFIREPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.BOW_LEVELMAX_POWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_FIREPOWER), DefaultWeaponDatas.BOW_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_FIREPOWER), DefaultWeaponDatas.BOW_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
             }//攻击
             if (strPropertyType == "Speed")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_UPFIRESPEEDLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_UPFIRESPEEDLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.BOW_LEVELMAX_FIRESPEED)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_FIRESPEED), DefaultWeaponDatas.BOW_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_FIRESPEED), DefaultWeaponDatas.BOW_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
             }//射速
             if (strPropertyType == "Repel")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_UPFIREMOVEBACKLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_UPFIREMOVEBACKLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.BOW_LEVELMAX_FIREMOVEBACK)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_BOW_FIREMOVEBACK), DefaultWeaponDatas.BOW_LEVELUP_ADDFIREMOVEBACK, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_BOW_FIREMOVEBACK), DefaultWeaponDatas.BOW_LEVELUP_ADDFIREMOVEBACK, tmpUpLevel); }
             }//击退
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload") { }
@@ -1856,28 +1856,28 @@ public class UIWeaponSelect : MonoBehaviour
         {
             if (strPropertyType == "Cross")//破击
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_UPSHOTBREAKLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_UPSHOTBREAKLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.PISTOL_LEVELMAX_SHOTBREAK)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_SHOTBREAK), DefaultWeaponDatas.PISTOL_LEVELUP_ADDSHOTBREAK, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_SHOTBREAK), DefaultWeaponDatas.PISTOL_LEVELUP_ADDSHOTBREAK, tmpUpLevel); }
             }
             if (strPropertyType == "Critical")//暴击
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_UPDOUBLEPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_UPDOUBLEPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.PISTOL_LEVELMAX_DOUBLEPOWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_DOUBLEPOWER), DefaultWeaponDatas.PISTOL_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_DOUBLEPOWER), DefaultWeaponDatas.PISTOL_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
             }
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")//攻击
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_UPFIREPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_UPFIREPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.PISTOL_LEVELMAX_POWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_FIREPOWER), DefaultWeaponDatas.PISTOL_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_FIREPOWER), DefaultWeaponDatas.PISTOL_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
             }
             if (strPropertyType == "Speed")//射速
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_UPFIRESPEEDLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_UPFIRESPEEDLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.PISTOL_LEVELMAX_FIRESPEED)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_PISTOL_FIRESPEED), DefaultWeaponDatas.PISTOL_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_PISTOL_FIRESPEED), DefaultWeaponDatas.PISTOL_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
             }
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
@@ -1890,22 +1890,22 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_UPDOUBLEPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_UPDOUBLEPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.MACHINEGUN_LEVELMAX_DOUBLEPOWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_DOUBLEPOWER), DefaultWeaponDatas.MACHINEGUN_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_DOUBLEPOWER), DefaultWeaponDatas.MACHINEGUN_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_UPFIREPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_UPFIREPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.MACHINEGUN_LEVELMAX_POWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_FIREPOWER), DefaultWeaponDatas.MACHINEGUN_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_FIREPOWER), DefaultWeaponDatas.MACHINEGUN_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
             }//攻击
             if (strPropertyType == "Speed")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_UPFIRESPEEDLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_UPFIRESPEEDLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.MACHINEGUN_LEVELMAX_FIRESPEED)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_MACHINEGUN_FIRESPEED), DefaultWeaponDatas.MACHINEGUN_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_MACHINEGUN_FIRESPEED), DefaultWeaponDatas.MACHINEGUN_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
@@ -1917,43 +1917,43 @@ public class UIWeaponSelect : MonoBehaviour
         {
             if (strPropertyType == "Cross")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPSHOTBREAKLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPSHOTBREAKLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_SHOTBREAK)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_SHOTBREAK), DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_ADDSHOTBREAK, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_SHOTBREAK), DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_ADDSHOTBREAK, tmpUpLevel); }
             }//破击
             if (strPropertyType == "Critical")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPDOUBLEPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPDOUBLEPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_DOUBLEPOWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_DOUBLEPOWER), DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_DOUBLEPOWER), DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPFIREPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPFIREPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_POWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_FIREPOWER), DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_FIREPOWER), DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
             }//攻击
             if (strPropertyType == "Speed")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPFIRESPEEDLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPFIRESPEEDLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_FIRESPEED)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_FIRESPEED), DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_FIRESPEED), DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPRELOADTIMELEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPRELOADTIMELEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_RELOADTIME)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_RELOADTIME), DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_RELOADTIME), DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
             }//换弹
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Ammo")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_UPAMMOLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_UPAMMOLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SNIPERRIFLE_LEVELMAX_AMMO)
-                { strReturnValue = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SNIPERRIFLE_AMMOSMAX); }
+                { strReturnValue = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SNIPERRIFLE_AMMOMAX); }
             }
         }
         //冷冻
@@ -1962,42 +1962,42 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPDOUBLEPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPDOUBLEPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.COOL_LEVELMAX_DOUBLEPOWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_DOUBLEPOWER), DefaultWeaponDatas.COOL_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_DOUBLEPOWER), DefaultWeaponDatas.COOL_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPFIREPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPFIREPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.COOL_LEVELMAX_POWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_FIREPOWER), DefaultWeaponDatas.COOL_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_FIREPOWER), DefaultWeaponDatas.COOL_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
             }//攻击
             if (strPropertyType == "Speed")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPFIRESPEEDLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPFIRESPEEDLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.COOL_LEVELMAX_FIRESPEED)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_FIRESPEED), DefaultWeaponDatas.COOL_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_FIRESPEED), DefaultWeaponDatas.COOL_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPRANGELEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPRANGELEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.COOL_LEVELMAX_RANGE)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_RANGE), DefaultWeaponDatas.COOL_LEVELUP_ADDRANGE, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_RANGE), DefaultWeaponDatas.COOL_LEVELUP_ADDRANGE, tmpUpLevel); }
             }//范围
             if (strPropertyType == "Reload") { }
             if (strPropertyType == "Slow")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPSLOWTIMELEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPSLOWTIMELEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.COOL_LEVELMAX_SLOWTIME)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_SLOWTIME), DefaultWeaponDatas.COOL_LEVELUP_ADDSLOWTIME, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_SLOWTIME), DefaultWeaponDatas.COOL_LEVELUP_ADDSLOWTIME, tmpUpLevel); }
             }//减速
             if (strPropertyType == "Ammo")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_UPAMMOLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_UPAMMOLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.COOL_LEVELMAX_AMMO)
-                { strReturnValue = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_COOL_AMMOSMAX); }
+                { strReturnValue = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_COOL_AMMOMAX); }
             }
         }
         //导弹
@@ -2006,37 +2006,37 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_UPDOUBLEPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_UPDOUBLEPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.ROCK_LEVELMAX_DOUBLEPOWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_DOUBLEPOWER), DefaultWeaponDatas.ROCK_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_DOUBLEPOWER), DefaultWeaponDatas.ROCK_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_UPFIREPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_UPFIREPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.ROCK_LEVELMAX_POWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_FIREPOWER), DefaultWeaponDatas.ROCK_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_FIREPOWER), DefaultWeaponDatas.ROCK_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
             }//攻击
             if (strPropertyType == "Speed")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_UPFIRESPEEDLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_UPFIRESPEEDLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.ROCK_LEVELMAX_FIRESPEED)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_FIRESPEED), DefaultWeaponDatas.ROCK_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_FIRESPEED), DefaultWeaponDatas.ROCK_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_UPRANGELEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_UPRANGELEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.ROCK_LEVELMAX_RANGE)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_RANGE), DefaultWeaponDatas.ROCK_LEVELUP_ADDRANGE, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_RANGE), DefaultWeaponDatas.ROCK_LEVELUP_ADDRANGE, tmpUpLevel); }
             }//范围
             if (strPropertyType == "Reload") { }
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Ammo")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_UPAMMOLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_UPAMMOLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.ROCK_LEVELMAX_AMMO)
-                { strReturnValue = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_ROCK_AMMOSMAX); }
+                { strReturnValue = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_ROCK_AMMOMAX); }
             }
         }
         //加特林
@@ -2045,37 +2045,37 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_UPDOUBLEPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_UPDOUBLEPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JIATELIN_LEVELMAX_DOUBLEPOWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_DOUBLEPOWER), DefaultWeaponDatas.JIATELIN_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_DOUBLEPOWER), DefaultWeaponDatas.JIATELIN_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_UPFIREPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_UPFIREPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JIATELIN_LEVELMAX_POWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_FIREPOWER), DefaultWeaponDatas.JIATELIN_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_FIREPOWER), DefaultWeaponDatas.JIATELIN_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
             }//攻击
             if (strPropertyType == "Speed")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_UPFIRESPEEDLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_UPFIRESPEEDLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JIATELIN_LEVELMAX_FIRESPEED)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_FIRESPEED), DefaultWeaponDatas.JIATELIN_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_FIRESPEED), DefaultWeaponDatas.JIATELIN_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_UPRELOADTIMELEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_UPRELOADTIMELEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JIATELIN_LEVELMAX_RELOADTIME)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_RELOADTIME), DefaultWeaponDatas.JIATELIN_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_RELOADTIME), DefaultWeaponDatas.JIATELIN_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
             }//换弹
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Ammo")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_UPAMMOLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_UPAMMOLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JIATELIN_LEVELMAX_AMMO)
-                { strReturnValue = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIATELIN_AMMOSMAX); }
+                { strReturnValue = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIATELIN_AMMOMAX); }
             }
         }
         //锯片
@@ -2084,42 +2084,42 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPDOUBLEPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPDOUBLEPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JUPIAN_LEVELMAX_DOUBLEPOWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_DOUBLEPOWER), DefaultWeaponDatas.JUPIAN_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_DOUBLEPOWER), DefaultWeaponDatas.JUPIAN_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
             }//暴击
             if (strPropertyType == "Ejects")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPEJECTNUMLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPEJECTNUMLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JUPIAN_LEVELMAX_EJECTNUM)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_EJECTNUM), DefaultWeaponDatas.JUPIAN_LEVELUP_ADDEJECTNUM, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_EJECTNUM), DefaultWeaponDatas.JUPIAN_LEVELUP_ADDEJECTNUM, tmpUpLevel); }
             }//弹射
             if (strPropertyType == "Power")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPFIREPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPFIREPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JUPIAN_LEVELMAX_POWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_FIREPOWER), DefaultWeaponDatas.JUPIAN_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_FIREPOWER), DefaultWeaponDatas.JUPIAN_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
             }//攻击
             if (strPropertyType == "Speed")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPFIRESPEEDLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPFIRESPEEDLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JUPIAN_LEVELMAX_FIRESPEED)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_FIRESPEED), DefaultWeaponDatas.JUPIAN_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_FIRESPEED), DefaultWeaponDatas.JUPIAN_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPRELOADTIMELEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPRELOADTIMELEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JUPIAN_LEVELMAX_RELOADTIME)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_RELOADTIME), DefaultWeaponDatas.JUPIAN_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_RELOADTIME), DefaultWeaponDatas.JUPIAN_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
             }//换弹
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Ammo")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_UPAMMOLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_UPAMMOLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JUPIAN_LEVELMAX_AMMO)
-                { strReturnValue = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JUPIAN_AMMOSMAX); }
+                { strReturnValue = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JUPIAN_AMMOMAX); }
             }
         }
         //声波
@@ -2128,42 +2128,42 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPDOUBLEPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPDOUBLEPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SHENGBO_LEVELMAX_DOUBLEPOWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_DOUBLEPOWER), DefaultWeaponDatas.SHENGBO_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_DOUBLEPOWER), DefaultWeaponDatas.SHENGBO_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPFIREPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPFIREPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SHENGBO_LEVELMAX_POWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_FIREPOWER), DefaultWeaponDatas.SHENGBO_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_FIREPOWER), DefaultWeaponDatas.SHENGBO_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
             }//攻击
             if (strPropertyType == "Speed")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPFIRESPEEDLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPFIRESPEEDLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SHENGBO_LEVELMAX_FIRESPEED)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_FIRESPEED), DefaultWeaponDatas.SHENGBO_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_FIRESPEED), DefaultWeaponDatas.SHENGBO_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
             }//射速
             if (strPropertyType == "Repel")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPFIREMOVEBACKLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPFIREMOVEBACKLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SHENGBO_LEVELMAX_FIREMOVEBACK)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_FIREMOVEBACK), DefaultWeaponDatas.SHENGBO_LEVELUP_ADDFIREMOVEBACK, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_FIREMOVEBACK), DefaultWeaponDatas.SHENGBO_LEVELUP_ADDFIREMOVEBACK, tmpUpLevel); }
             }//击退
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPRELOADTIMELEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPRELOADTIMELEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SHENGBO_LEVELMAX_RELOADTIME)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_RELOADTIME), DefaultWeaponDatas.SHENGBO_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_RELOADTIME), DefaultWeaponDatas.SHENGBO_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
             }//换弹
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Ammo")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_UPAMMOLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_UPAMMOLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SHENGBO_LEVELMAX_AMMO)
-                { strReturnValue = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SHENGBO_AMMOSMAX); }
+                { strReturnValue = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SHENGBO_AMMOMAX); }
             }
         }
         //散弹
@@ -2172,44 +2172,44 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPDOUBLEPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPDOUBLEPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SANDAN_LEVELMAX_DOUBLEPOWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_DOUBLEPOWER), DefaultWeaponDatas.SANDAN_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_DOUBLEPOWER), DefaultWeaponDatas.SANDAN_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPFIREPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPFIREPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SANDAN_LEVELMAX_POWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_FIREPOWER), DefaultWeaponDatas.SANDAN_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_FIREPOWER), DefaultWeaponDatas.SANDAN_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
             }//攻击
             if (strPropertyType == "Speed")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPFIRESPEEDLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPFIRESPEEDLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SANDAN_LEVELMAX_FIRESPEED)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_FIRESPEED), DefaultWeaponDatas.SANDAN_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_FIRESPEED), DefaultWeaponDatas.SANDAN_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPRELOADTIMELEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPRELOADTIMELEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SANDAN_LEVELMAX_RELOADTIME)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_RELOADTIME), DefaultWeaponDatas.SANDAN_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_RELOADTIME), DefaultWeaponDatas.SANDAN_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
             }//换弹
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Bullets")//弹道
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPBULLETNUMLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPBULLETNUMLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.SANDAN_LEVELMAX_BULLETNUM)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_BULLETNUM), DefaultWeaponDatas.SANDAN_LEVELUP_ADDBULLETNUM, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_BULLETNUM), DefaultWeaponDatas.SANDAN_LEVELUP_ADDBULLETNUM, tmpUpLevel); }
             }
             if (strPropertyType == "Ammo")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_UPAMMOLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_UPAMMOLEVEL);
                 // This weapon's maximum-ammo key uses the AMMOMAX spelling.
                 if (tmpUpLevel >= DefaultWeaponDatas.SANDAN_LEVELMAX_AMMO)
-                { strReturnValue = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_SANDAN_AMMOMAX); }
+                { strReturnValue = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_SANDAN_AMMOMAX); }
             }
         }
         //激光
@@ -2218,38 +2218,38 @@ public class UIWeaponSelect : MonoBehaviour
             if (strPropertyType == "Cross") { }
             if (strPropertyType == "Critical")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_UPDOUBLEPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_UPDOUBLEPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JIGUANG_LEVELMAX_DOUBLEPOWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_DOUBLEPOWER), DefaultWeaponDatas.JIGUANG_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_DOUBLEPOWER), DefaultWeaponDatas.JIGUANG_LEVELUP_ADDDOUBLEPOWER, tmpUpLevel); }
             }//暴击
             if (strPropertyType == "Ejects") { }
             if (strPropertyType == "Power")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_UPFIREPOWERLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_UPFIREPOWERLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JIGUANG_LEVELMAX_POWER)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_FIREPOWER), DefaultWeaponDatas.JIGUANG_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_FIREPOWER), DefaultWeaponDatas.JIGUANG_LEVELUP_ADDFIREPOWER, tmpUpLevel); }
             }//攻击
             if (strPropertyType == "Speed")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_UPFIRESPEEDLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_UPFIRESPEEDLEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JIGUANG_LEVELMAX_FIRESPEED)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_FIRESPEED), DefaultWeaponDatas.JIGUANG_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_FIRESPEED), DefaultWeaponDatas.JIGUANG_LEVELUP_ADDFIRESPEED, tmpUpLevel); }
             }//射速
             if (strPropertyType == "Repel") { }
             if (strPropertyType == "Range") { }
             if (strPropertyType == "Reload")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_UPRELOADTIMELEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_UPRELOADTIMELEVEL);
                 if (tmpUpLevel >= DefaultWeaponDatas.JIGUANG_LEVELMAX_RELOADTIME)
-                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_RELOADTIME), DefaultWeaponDatas.JIGUANG_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
+                { strReturnValue = GetNextLevelData(AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_RELOADTIME), DefaultWeaponDatas.JIGUANG_LEVELUP_ADDRELOADTIME, tmpUpLevel); }
             }//换弹
             if (strPropertyType == "Slow") { }
             if (strPropertyType == "Ammo")
             {
-                tmpUpLevel = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_UPAMMOLEVEL);
+                tmpUpLevel = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_UPAMMOLEVEL);
                 // This weapon's maximum-ammo key uses the AMMOMAX spelling.
                 if (tmpUpLevel >= DefaultWeaponDatas.JIGUANG_LEVELMAX_AMMO)
-                { strReturnValue = AntiDataManager.LoadIntData(GameDatas.DATA_WEAPON_JIGUANG_AMMOMAX); }
+                { strReturnValue = AntiDataManager.LoadIntData(WeaponDatasRecord.WD_JIGUANG_AMMOMAX); }
             }
         }
         return strReturnValue;
