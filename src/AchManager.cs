@@ -343,7 +343,7 @@ public class AchSign
 		{
 			fAchSignLV ++;
 			AntiDataManager.AddLongData("UD_DIAMOND" , fAddDiamondnum);
-			AntiDataManager.SaveLongData("UD_SIGNCOUNT" , 0);
+			AntiDataManager.SaveFloatData("UD_SIGNCOUNT" , 0);
 			
 			// Every object tagged "DiamondUI" is told to reload so the shown diamond total
 			// updates.

@@ -45,7 +45,7 @@ namespace UnityEngine
 
 		public static void Run(float seconds, float dt = 1f / 30f)
 		{
-			for (float t = 0; t < seconds - 1e-4f; t += dt) Step(dt);
+			for (int n = (int)Math.Round(seconds / dt); n > 0; n--) Step(dt);
 		}
 
 		public static void Step(float dt = 1f / 30f)
@@ -65,10 +65,10 @@ namespace UnityEngine
 			Input.EndFrame();
 		}
 
-		/// <summary>Destroys everything and starts again from time zero (the saved PlayerPrefs stay).</summary>
+		/// <summary>Destroys everything, as quitting does, and starts again from time zero (the saved PlayerPrefs stay).</summary>
 		public static void Reset()
 		{
-			foreach (var go in all) { go.destroyed = true; foreach (var c in go.components) c.destroyed = true; }
+			foreach (var go in all.Where(g => g.transform.parent == null).ToList()) DestroyNow(go);
 			all.Clear(); invokes.Clear(); coroutines.Clear(); waits.Clear(); destroys.Clear(); contacts.Clear();
 			visible.Clear(); scenes.Clear(); Errors.Clear(); pendingScene = null; QuitRequested = false;
 			Application.loadedLevelName = "";

@@ -9,20 +9,21 @@ namespace UnityEngine
 	public static class Time
 	{
 		static float scale = 1;
-		public static float time { get; private set; }
+		static double now, unscaledNow;
+		public static float time => (float)now;
 		public static float deltaTime { get; private set; }
 		public static float unscaledDeltaTime { get; private set; }
-		public static float unscaledTime { get; private set; }
+		public static float unscaledTime => (float)unscaledNow;
 		public static int frameCount { get; private set; }
 		/// <summary>0 freezes time, deltaTime and every Invoke timer and coroutine wait.</summary>
 		public static float timeScale { get => scale; set => scale = Math.Max(0, value); }
 		internal static void Advance(float dt)
 		{
-			unscaledDeltaTime = dt; unscaledTime += dt;
-			deltaTime = dt * scale; time += deltaTime;
+			unscaledDeltaTime = dt; unscaledNow += dt;
+			deltaTime = dt * scale; now += (double)dt * scale;
 			frameCount++;
 		}
-		internal static void Reset() { time = deltaTime = unscaledDeltaTime = unscaledTime = 0; frameCount = 0; scale = 1; }
+		internal static void Reset() { now = unscaledNow = 0; deltaTime = unscaledDeltaTime = 0; frameCount = 0; scale = 1; }
 	}
 
 	public enum KeyCode { None, Backspace, Return, Escape, Space, Mouse0 }

@@ -1,0 +1,151 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>Scene pieces shared by the Job01..Job08 tests (menu screens: UI root, pop-ups, money labels, achievements).</summary>
+	public abstract class Job0Scene : Scene
+	{
+		/// <summary>The NGUI root; UIGetRoot.Start (first frame) makes it the parent of pop-ups.</summary>
+		protected static GameObject UIRoot() => Add<UIGetRoot>("UI Root").gameObject;
+
+		/// <summary>The UIShowInfo pop-up prefab: its label is on the same object.</summary>
+		protected static GameObject InfoPrefab()
+		{
+			var info = Prefab<UIShowInfo>("ShowInfo");
+			info.gameObject.AddComponent<UILabel>();
+			info.objShowInfo = info.gameObject;
+			return info.gameObject;
+		}
+
+		/// <summary>A "+N" reward pop-up prefab (UIUnityGold) whose label is on the same object.</summary>
+		protected static GameObject GoldEfxPrefab()
+		{
+			var efx = Prefab<UIUnityGold>("GetGoldEfx");
+			efx.gameObject.AddComponent<UILabel>();
+			efx.objGoldNum = efx.gameObject;
+			return efx.gameObject;
+		}
+
+		protected static UILabel GoldLabel() => MoneyLabel<UILoadGold>("GoldUI");
+		protected static UILabel DiamondLabel() => MoneyLabel<UILoadDiamond>("DiamondUI");
+
+		static UILabel MoneyLabel<T>(string tag) where T : Component
+		{
+			var go = new GameObject(tag) { tag = tag };
+			var label = go.AddComponent<UILabel>();
+			go.AddComponent<T>();
+			return label;
+		}
+
+		/// <summary>Texts of the UIShowInfo pop-ups under the root.</summary>
+		protected static string[] Infos(GameObject root) =>
+			root.GetComponentsInChildren<UIShowInfo>().Select(i => i.GetComponent<UILabel>().text).ToArray();
+
+		/// <summary>Achievement pop-ups under the root: icon sprite and level text.</summary>
+		protected static string[] AchPopups(GameObject root) =>
+			root.GetComponentsInChildren<UIAchEfxGetshowitem>()
+				.Select(a => a.objSpr.GetComponent<UISprite>().spriteName + " " + a.objLblLevel.GetComponent<UILabel>().text).ToArray();
+
+		/// <summary>AchievementDatas as the menu scene holds it: every achievement shares one pop-up prefab, with
+		/// thresholds of 1000 and a cap of level 5 unless <paramref name="setup"/> says otherwise.</summary>
+		protected static AchievementDatas Achievements(Action<AchievementDatas> setup = null)
+		{
+			var popup = Prefab<UIAchEfxGetshowitem>("AchPopup");
+			popup.objSpr = Child<UISprite>(popup.gameObject, "Icon").gameObject;
+			popup.objLblLevel = Child<UILabel>(popup.gameObject, "Level").gameObject;
+			var up = popup.gameObject;
+			return Add<AchievementDatas>("AchievementDatas", a =>
+			{
+				a.Guanggao = new GuangGao { objUpEfx = up, LevelUpNeedNum = 1000 };
+				a.cAchGameLevel = new AchGameLevel { objUpEfx = up, fLevelUpGameLevel = 1000 };
+				a.cAchPieces = new AchPieces { objUpEfx = up, fLevelUpPieces = 1000, fLvMax = 5 };
+				a.cAchKillNum = new AchKillNum { objUpEfx = up, fLevelUpKillnum = 1000, fLvMax = 5 };
+				a.cAchSkillnum = new AchSkillNum { objUpEfx = up, fLevelUpSkillnum = 1000, fLvMax = 5 };
+				a.cAchGold = new AchGold { objUpEfx = up, fLevelUpGold = 1000 };
+				a.cAchDiamond = new AchDiamond { objUpEfx = up, fLevelUpDiamond = 1000 };
+				a.cAchQuality = new AchQuality { objUpEfx = up, fLevelUpQuality = 1000, fLvMax = 5 };
+				a.cAchAmmoBuy = new AchAmmoBuy { objUpEfx = up, fLevelUpAmmoBuy = 1000, fLvMax = 5 };
+				a.cAchSign = new AchSign { objUpEfx = up, fLevelUpSign = 1000 };
+				a.cAchWeapon = new AchGetWeapon { objUpEfx = up, fLevelUpGetWeapon = 1, fLvMax = 5 };
+				a.cAchWallhealt = new AchWallHealt { objUpEfx = up, fLvMax = 5 };
+				setup?.Invoke(a);
+			});
+		}
+
+		protected static T Child<T>(GameObject parent, string name) where T : Component
+		{
+			var go = new GameObject(name);
+			go.transform.parent = parent.transform;
+			return go.AddComponent<T>();
+		}
+	}
+
+	public class Job01FirstLaunchTests : Job0Scene
+	{
+		/// <summary>Starts the game: a new process (statics at their defaults) loading the menu scene.</summary>
+		static void Launch()
+		{
+			RunDatas.B_ISMUSIC = RunDatas.B_ISSOUND = false;
+			RunDatas.L_GAMELEVEL = 0;
+			Achievements(a => { a.cAchPieces.fMinusPieces = 2; });
+			Add<DefaultWeaponDatas>(setup: w => { w.BOW_BASEFIREPOWER = 10; w.PISTOL_BASEFIREPOWER = 20; w.BOW_UPQUALITYPIECES = 20; });
+			Add<DefenseDatas>(setup: d => d.nWallHealt = 500);
+			Add<SupportDatas>(setup: s => s.nCangkuBaseCapacity = 100);
+			Add<LoadGameDatas>();
+			Frames();
+		}
+
+		[Fact]
+		public void FirstLaunchWritesTheStartingSave()
+		{
+			AntiDataManager.SaveFloatData("AchPieces", 2);
+			Launch();
+
+			Assert.Equal(1, AntiDataManager.LoadIntData("firstgame"));
+			Assert.Equal(1, AntiDataManager.LoadIntData("UD_GAMELEVEL"));
+			Assert.Equal(1, AntiDataManager.LoadIntData("UD_STAGE"));
+			Assert.Equal(1, RunDatas.L_GAMELEVEL);
+			Assert.Equal("shounu", AntiDataManager.LoadStringData("UD_EQ_NOMALWEAPON"));
+			Assert.Equal("", AntiDataManager.LoadStringData("UD_EQ_SPWEAPON1"));
+			Assert.Equal(new[] { 1, 1, 1, 0, 0 }, new[] { "SHOUNU", "SHOUQIANG", "ZIDONGBUQIANG", "JUJI", "JIATELIN" }
+				.Select(w => AntiDataManager.LoadIntData("UD_HAVE_" + w)));
+			Assert.Equal(10, AntiDataManager.LoadIntData("WD_BOW_FIREPOWER"));
+			Assert.Equal(20, AntiDataManager.LoadIntData("WD_PISTOL_FIREPOWER"));
+			Assert.Equal(1, AntiDataManager.LoadIntData("WD_BOW_UPFIREPOWERLEVEL"));
+			Assert.Equal(0, AntiDataManager.LoadIntData("WD_BOW_QUALITY"));
+			Assert.Equal(0, AntiDataManager.LoadIntData("WALL_LEVEL"));
+			Assert.Equal(1f, AntiDataManager.LoadFloatData("UD_NOMUSIC"));
+			Assert.Equal(1f, AntiDataManager.LoadFloatData("UD_ISSHOWADS"));
+			Assert.Equal(DateTime.Now.ToShortDateString(), AntiDataManager.LoadStringData("UD_GIFTSAVEDATE"));
+			Assert.True(RunDatas.B_ISMUSIC && RunDatas.B_ISSOUND);
+			// Upgrade tables: the quality-piece cost less the pieces achievement (level 2 x 2).
+			Assert.Equal(16, DefaultWeaponDatas.BOW_LEVELUP_QUALITYPIECES);
+			Assert.Equal(500, DefenseDatas.WALL_HEALT);
+			Assert.Equal(100, SupportDatas.CANGKU_BASECAPACITY);
+			Assert.Empty(EngineRunner.Errors);
+		}
+
+		[Fact]
+		public void LaterLaunchKeepsTheSaveAndReadsTheSoundFlags()
+		{
+			Launch();
+			AntiDataManager.SaveIntData("WD_BOW_FIREPOWER", 15);
+			AntiDataManager.SaveIntData("UD_GAMELEVEL", 7);
+			AntiDataManager.SaveStringData("UD_EQ_NOMALWEAPON", "shouqiang");
+			AntiDataManager.SaveFloatData("UD_NOMUSIC", 0);
+			EngineRunner.Reset();
+
+			Launch();
+
+			Assert.Equal(15, AntiDataManager.LoadIntData("WD_BOW_FIREPOWER"));
+			Assert.Equal("shouqiang", AntiDataManager.LoadStringData("UD_EQ_NOMALWEAPON"));
+			Assert.Equal(7, RunDatas.L_GAMELEVEL);
+			Assert.False(RunDatas.B_ISMUSIC);
+			Assert.True(RunDatas.B_ISSOUND);
+			Assert.Empty(EngineRunner.Errors);
+		}
+	}
+}

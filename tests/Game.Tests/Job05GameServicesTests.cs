@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using Facebook.Unity;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class Job05GameServicesTests : Job0Scene, IDisposable
+	{
+		readonly List<string> log = new List<string>();
+
+		/// <summary>The menu with the persistent game-services object (MyGoogleAPI), which signs in at Start.</summary>
+		public Job05GameServicesTests()
+		{
+			Social.Reset();
+			Debug.Output = log.Add;
+			UIRoot();
+			Add<MyGoogleAPI>(setup: g => g.objNoframework = Prefab<NoFrameExitApp>("NoFramework").gameObject);
+		}
+
+		void IDisposable.Dispose()
+		{
+			Social.Reset();
+			Dispose();
+		}
+
+		[Fact]
+		public void SignedInPlayerReachesAchievementsAndLeaderboards()
+		{
+			AntiDataManager.SaveLongData("UD_ALLGOLD", 5000);
+			Add<GooglePlayManager>();
+			var post = Add<NGUIPostLeader>(setup: p => p.bGold = true);
+			var showAch = Add<NGUIShowAch>();
+			var showLead = Add<NGUIShowLead>();
+			Frames();
+			Assert.True(Social.localUser.authenticated);
+
+			// Five seconds after Start, the first-game achievement is reported.
+			EngineRunner.Run(6);
+			Assert.Equal(100, Social.ReportedProgress["ACHIEVEMENT_FIRST_GAME_ID"]);
+			Assert.Equal(1, AntiDataManager.LoadIntData("UD_ACHFIRSTGAME"));
+
+			Click(post);
+			Click(showAch);
+			Click(showLead);
+			Assert.Equal(5000, Social.ReportedScores["LEADERBOARD_GOLD_ID"]);
+			Assert.Contains(log, l => l.StartsWith("Social stand-in: achievements UI"));
+			Assert.Contains(log, l => l.StartsWith("Social stand-in: leaderboards UI"));
+			Assert.Empty(EngineRunner.Errors);
+		}
+
+		[Fact]
+		public void ScoreIsDroppedWhileSignedOutAndPostedAfterChangingAccount()
+		{
+			AntiDataManager.SaveLongData("UD_ALLGOLD", 5000);
+			var post = Add<NGUIPostLeader>(setup: p => p.bGold = true);
+			var change = Add<NGUIChanageaccount>();
+			Frames();
+			GooglePlayGames.PlayGamesPlatform.Instance.SignOut();
+
+			Click(post);
+			Assert.False(Social.ReportedScores.ContainsKey("LEADERBOARD_GOLD_ID"));
+
+			// Changing account signs out and in again; the score then goes through.
+			Click(change);
+			Assert.True(Social.localUser.authenticated);
+			Click(post);
+			Assert.Equal(5000, Social.ReportedScores["LEADERBOARD_GOLD_ID"]);
+			Assert.Empty(EngineRunner.Errors);
+		}
+
+		[Fact]
+		public void NoFrameworkDialogExitButtonQuits()
+		{
+			Add<MyAdmobAds>(setup: a => a.bAdmobAdsSwitch = true);
+			var exit = Add<NoFrameExitApp>();
+			Frames();
+
+			Click(exit);
+
+			Assert.True(EngineRunner.QuitRequested);
+			Assert.Empty(EngineRunner.Errors);
+		}
+
+		[Fact]
+		public void ShareButtonSharesThroughFacebook()
+		{
+			int shared = FB.SharedLinks.Count;
+			var share = Add<UIShareFB>();
+			Add<MyFBInitLoginShare>(setup: f => f.strShareURL = "https://example.com/lastdefense");
+			Frames();
+
+			Click(share);
+			Frames();
+
+			Assert.False(MyFBInitLoginShare.bClick);
+			Assert.Equal(shared + 1, FB.SharedLinks.Count);
+			Assert.Equal("https://example.com/lastdefense", FB.SharedLinks[shared].ToString());
+			Assert.Empty(EngineRunner.Errors);
+		}
+	}
+}
