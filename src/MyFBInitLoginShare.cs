@@ -12,8 +12,8 @@ public class MyFBInitLoginShare : MonoBehaviour
     public static bool bClick;
 
     public string strShareURL = "https://play.google.com/store/apps/details?id=YOUR_PACKAGE_NAME";
-    public string strShareTitle = "Last Defense";
-    public string strShareDescription = "Hold the wall!";
+    public string strShareTitle = "";
+    public string strShareDescription = "";
 
     // Update is called once per frame
     void Update()

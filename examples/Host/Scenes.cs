@@ -91,6 +91,9 @@ public static class Scenes
 		flash.AddComponent<UISprite>();
 		flash.AddComponent<TweenColor>().enabled = false;
 		flash.AddComponent<UIWallBehitShowFlash>();
+		var store = Obj("Store", root, "SkillCangku");
+		store.AddComponent<UISkillCangku>().objCangkuPrg = store;
+		store.AddComponent<UISlider>();
 		var go = Obj("GoButton", root);
 		go.AddComponent<BoxCollider2D>();
 		go.AddComponent<UIButton>().onClick.Add(new EventDelegate(go.AddComponent<GameStart>().StartGames));
@@ -193,51 +196,54 @@ public static class Scenes
 		return bow;
 	}
 
+	// An enemy: the root CreateEnemys places and lists; its body (tag "enemy", a trigger) carries the
+	// scripts, and the body's renderer tells it when it comes into view (only then can it be hit).
 	static GameObject Enemy(string name, float health, bool isBoss)
 	{
-		var enemy = Prefab(name, "enemy");
-		var anm = enemy.AddComponent<Animator>();
-		enemy.AddComponent<BoxCollider2D>().size = new Vector2(1, 2);
-		var sound = enemy.AddComponent<AudioManagerClass>();
+		var enemy = Prefab(name);
+		var body = Obj("Body", enemy, "enemy");
+		var anm = body.AddComponent<Animator>();
+		body.AddComponent<BoxCollider2D>().size = new Vector2(1, 2);
+		var sound = body.AddComponent<AudioManagerClass>();
 		sound.AUDIO = new[] { new AudioClip("behit", 0.5f) };
 		sound.MUSIC = new AudioClip[0];
-		var datas = enemy.AddComponent<EnemysDatas>();
+		var datas = body.AddComponent<EnemysDatas>();
 		datas.fHealt = health;
 		datas.fLevelAddHealt = 10;
 		datas.fBaseFirePower = 10;
 		datas.bIsBoss = isBoss;
-		var bar = enemy.AddComponent<ShowUIHealt>();
-		bar.objTargetObject = enemy;
+		var bar = body.AddComponent<ShowUIHealt>();
+		bar.objTargetObject = body;
 		bar.objUIHealt = Prefab("HealthBar");
 		bar.objUIHealt.AddComponent<UIProgressBar>();
 		bar.fOffY = 1;
-		var ev = enemy.AddComponent<EnemysAnmEvent>();
+		var ev = body.AddComponent<EnemysAnmEvent>();
 		ev.anm = anm;
 		ev.ObjDelParent = enemy;
 		ev.cEnemyData = datas;
 		ev.objPorp = Drop();
-		var move = enemy.AddComponent<EnemysMove>();
+		var move = body.AddComponent<EnemysMove>();
 		move.anm = anm;
 		move.cEnemysDatas = datas;
 		move.fMoveSpeed = 1;
-		var hit = enemy.AddComponent<EnemysBehit>();
+		var hit = body.AddComponent<EnemysBehit>();
 		hit.cEnemydatas = datas;
 		hit.anm = anm;
-		hit.objTextEfxPoint = Obj("TextPoint", enemy, null, 0, 1);
-		hit.objBehitEfxPos = Obj("HitPoint", enemy);
+		hit.objTextEfxPoint = Obj("TextPoint", body, null, 0, 1);
+		hit.objBehitEfxPos = Obj("HitPoint", body);
 		hit.objMinusBloodText = hit.objTextEfxBaoji = hit.objTextEfxJichuan = hit.objTextEfxJitui = hit.objTextEfxJiansu = Expiring("HitText", 1);
 		hit.objMinusBloodText.AddComponent<TextMesh>();
-		// The body's renderer tells the enemy when it comes into view (only then can it be hit).
-		var body = Obj("Body", enemy);
-		body.AddComponent<SpriteRenderer>();
-		body.AddComponent<CheckCansee>();
+		var sprite = Obj("Sprite", body);
+		sprite.AddComponent<SpriteRenderer>();
+		sprite.AddComponent<CheckCansee>();
 		return enemy;
 	}
 
-	// The drop box a dead enemy may leave; a hero bullet opens it and the piece flies off.
+	// The drop box a dead enemy may leave; a hero bullet opens it, the piece flies off and is gone a
+	// second later, granting a diamond or store refill as it goes.
 	static GameObject Drop()
 	{
-		var piece = Prefab("Piece");
+		var piece = Expiring("Piece", 1);
 		piece.AddComponent<SpriteRenderer>();
 		piece.AddComponent<SetWeaponPieceTexture>().objSprite = piece;
 		piece.AddComponent<PorpMoveTo>().objEfxCangkuadd = Prefab("StoreUp");

@@ -58,7 +58,10 @@ namespace UnityEngine
 		public Vector2 mainTextureOffset { get; set; }
 		public Color color { get; set; } = Color.white;
 		public void SetColor(string property, Color value) { if (property == "_Color") color = value; }
-		public void SetTexture(string property, Texture value) { }
+		readonly System.Collections.Generic.Dictionary<string, Texture> textures = new System.Collections.Generic.Dictionary<string, Texture>();
+		public void SetTexture(string property, Texture value) { textures[property] = value; }
+		public Texture GetTexture(string property) => textures.TryGetValue(property, out var t) ? t : null;
+		public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
 	}
 
 	public class Renderer : Component

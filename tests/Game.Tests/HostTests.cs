@@ -39,7 +39,8 @@ namespace Game.Tests
 			Assert.True(kills >= 10);
 			Assert.Equal(2, AntiDataManager.LoadIntData("UD_GAMELEVEL"));
 			Assert.Equal(1, AntiDataManager.LoadIntData("UD_STAGE1LEVEL"));
-			Assert.Equal(2, AntiDataManager.LoadLongData("UD_DIAMOND"));
+			// The victory gives 2 diamonds; an opened drop box may have given one more.
+			Assert.InRange(AntiDataManager.LoadLongData("UD_DIAMOND"), 2, 3);
 			Assert.Equal(2 * kills, AntiDataManager.LoadLongData("UD_GOLD"));
 			Assert.Equal(1f, AntiDataManager.LoadFloatData("UD_NOMINUSWALLBLOOD"));
 			Assert.Contains("VictoryKills " + kills, Labels());

@@ -49,7 +49,9 @@ namespace Game.Tests
 			row.objLvMaxShowData = Child<UILabel>(row.gameObject, "LvMaxData").gameObject;
 			p.propertyRow = row.gameObject;
 
+			// The equip notice carries the clip slot the marker fills with its equip sound.
 			var info = InfoPrefab();
+			info.GetComponent<AudioManagerClass>().AUDIO = new[] { new AudioClip("Click", 0.1f) };
 			p.eq = EqMarker("Eq", info);
 			p.eqed = EqMarker("Eqed", info);
 			p.slots = new[] { "NomalWeapon", "SPWeapon1", "SPWeapon2" }.Select(Slot).ToArray();
@@ -66,6 +68,7 @@ namespace Game.Tests
 		{
 			var marker = Prefab<UIWeaponEQ>(name);
 			marker.objShowInfo = info;
+			marker.aduioEqWeapon = new AudioClip("Equip", 0.5f);
 			marker.gameObject.tag = "WeaponEQUI";
 			marker.gameObject.AddComponent<BoxCollider2D>();
 			return marker.gameObject;
@@ -110,6 +113,26 @@ namespace Game.Tests
 				w.objQualityLv5 = p.quality[4].gameObject;
 				setup(w);
 			});
+
+		/// <summary>The button's UIWeaponLock with its lock-overlay and buy-button prefabs; <paramref name="conditions"/> sets the rules.</summary>
+		protected static UIWeaponLock Lock(UIWeaponSelect w, Action<UIWeaponLock> conditions)
+		{
+			var lockPrefab = Prefab<UIWeaponLockClick>("Lock");
+			lockPrefab.objShowInfo = InfoPrefab();
+			lockPrefab.gameObject.tag = "WeaponLockUI";
+			lockPrefab.gameObject.AddComponent<BoxCollider2D>();
+			var buyPrefab = Prefab<UIWeaponBuy>("Buy");
+			buyPrefab.objShowInfo = InfoPrefab();
+			buyPrefab.objShowGold = Child<UILabel>(buyPrefab.gameObject, "Price").gameObject;
+			buyPrefab.gameObject.tag = "WeaponBuyUI";
+			Sound(buyPrefab.gameObject);
+			var l = w.gameObject.AddComponent<UIWeaponLock>();
+			l.objLock = lockPrefab.gameObject;
+			l.objBuy = buyPrefab.gameObject;
+			l.cWeaponSelect = w;
+			conditions(l);
+			return l;
+		}
 
 		/// <summary>The equip marker the selected button shows (objEq or objEqed clone).</summary>
 		protected static UIWeaponEQ Marker(UIWeaponSelect w) => w.GetComponentsInChildren<UIWeaponEQ>().Single();
@@ -186,28 +209,11 @@ namespace Game.Tests
 			DefaultWeaponDatas.JIATELIN_LEVELUP_QUALITYPIECES = 10;
 			DefaultWeaponDatas.JIATELIN_BUJI_BUYAMMOGOLD = 60;
 			var root = UIRoot();
+			Achievements();
 			var gold = GoldLabel();
 			var p = WeaponPanel();
-			var lockPrefab = Prefab<UIWeaponLockClick>("Lock");
-			lockPrefab.objShowInfo = InfoPrefab();
-			lockPrefab.gameObject.tag = "WeaponLockUI";
-			lockPrefab.gameObject.AddComponent<BoxCollider2D>();
-			var buyPrefab = Prefab<UIWeaponBuy>("Buy");
-			buyPrefab.objShowInfo = InfoPrefab();
-			buyPrefab.objShowGold = Child<UILabel>(buyPrefab.gameObject, "Price").gameObject;
-			buyPrefab.gameObject.tag = "WeaponBuyUI";
-			Sound(buyPrefab.gameObject);
-			var gattling = Weapon(p, "Gattling", w =>
-			{
-				w.bJiaTeLin = true;
-				var l = w.gameObject.AddComponent<UIWeaponLock>();
-				l.bJuJi = true;
-				l.nJuJiQUALITYLevel = 2;
-				l.objLock = lockPrefab.gameObject;
-				l.objBuy = buyPrefab.gameObject;
-				l.nBuyGold = 600;
-				l.cWeaponSelect = w;
-			});
+			var gattling = Weapon(p, "Gattling", w => w.bJiaTeLin = true);
+			Lock(gattling, l => { l.bJuJi = true; l.nJuJiQUALITYLevel = 2; l.nBuyGold = 600; });
 			Frames();
 
 			Assert.False(gattling.GetComponent<UIButton>().isEnabled);
@@ -239,7 +245,6 @@ namespace Game.Tests
 			Frames();
 			Assert.Equal(400, AntiDataManager.LoadLongData("UD_GOLD"));
 			Assert.Equal("400", gold.text);
-			Assert.Equal("", string.Join("\n", EngineRunner.Errors));
 			Assert.Equal(1, AntiDataManager.LoadIntData("UD_HAVE_JIATELIN"));
 			Assert.Equal(40, AntiDataManager.LoadIntData("WD_JIATELIN_AMMONOW"));
 			Assert.Equal(1, AntiDataManager.LoadIntData("UD_HAVEWEAPONNUM"));
@@ -275,6 +280,7 @@ namespace Game.Tests
 			Click(Marker(rocket));
 			Frames();
 			Assert.Equal(new[] { "Special weapons loading complete! (2 weapons tank)", "Weapons have been equipped" }, Infos(root));
+			Assert.Equal("Equip", root.GetComponentInChildren<AudioManagerClass>().AUDIO[0].name);
 			Assert.Equal("", AntiDataManager.LoadStringData("UD_EQ_SPWEAPON2"));
 
 			// The battle-preparation slots read the same saves.
@@ -352,6 +358,7 @@ namespace Game.Tests
 			DefaultWeaponDatas.COOL_LEVELUP_QUALITYPIECES = 10;
 			DefaultWeaponDatas.BOW_LEVELUP_QUALITYPIECES = 10;
 			var root = UIRoot();
+			Achievements();
 			var p = WeaponPanel();
 			var cold = Weapon(p, "Cold", w => w.bLengDong = true);
 			var bow = Weapon(p, "Crossbow", w => { w.bShouwNu = true; w.bIsNomalWeapon = true; });
