@@ -106,7 +106,7 @@ namespace Game.Tests
 
 		/// <summary>
 		/// The weapon table of a player who has played before ("firstgame" set, so no first-launch
-		/// save is written): crossbow power +5 and gattling reload +10 per upgrade level.
+		/// save is written): crossbow power +5 and gattling reload time +10 per upgrade level.
 		/// </summary>
 		protected static DefaultWeaponDatas WeaponTable()
 		{
@@ -114,7 +114,6 @@ namespace Game.Tests
 			return Add<DefaultWeaponDatas>("DefaultWeaponDatas", d =>
 			{
 				d.BOW_LEVELUPADDFIREPOWER = 5;
-				d.JIATELIN_LEVELUPADDFIREPOWER = 5;
 				d.JIATELIN_LEVELUPADDRELOADTIME = 10;
 			});
 		}
@@ -219,10 +218,10 @@ namespace Game.Tests
 			box.txtDiamondBox = box.txtCangkuBox = box.txtBulletBox = box.txtPiecesBox = t;
 			var piece = Prefab<SetWeaponPieceTexture>("Piece");
 			piece.objSprite = Node<SpriteRenderer>("Sprite", piece.gameObject).gameObject;
-			var move = Node<PorpMoveTo>("Fly", piece.gameObject);
+			var move = piece.gameObject.AddComponent<PorpMoveTo>();
 			move.objWeaponSprite = piece.objSprite;
 			move.objEfxCangkuadd = Efx("CangkuAddEfx");
-			var del = move.gameObject.AddComponent<DelObjDelayTime>();
+			var del = piece.gameObject.AddComponent<DelObjDelayTime>();
 			del.objDel = piece.gameObject; del.nDelayTime = 1;
 			box.objPiece = piece.gameObject;
 			return box.gameObject;
@@ -300,7 +299,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// The battle loadout: LoadUseWeapon with crossbow, gattling and sawblade prefabs, building
+		/// The battle loadout: LoadUseWeapon with crossbow and gattling prefabs, building
 		/// the saved weapons under the weapon stand at x = -7 and binding them to the slots.
 		/// </summary>
 		protected static LoadUseWeapon Loadout(UIFightUILoadWeapon[] slots, GameObject info)
@@ -308,7 +307,6 @@ namespace Game.Tests
 			var load = Node<LoadUseWeapon>("LoadUseWeapon");
 			load.objShouNu = WeaponPrefab("Crossbow", info);
 			load.objJiatelin = WeaponPrefab("Gattling", info);
-			load.objJupian = WeaponPrefab("Sawblade Gun", info);
 			load.objUINomalWeapon = slots[0].gameObject;
 			load.objUISpWeapon1 = slots[1].gameObject;
 			load.objUISpWeapon2 = slots[2].gameObject;

@@ -8,18 +8,19 @@ namespace Game.Tests
 	{
 		/// <summary>
 		/// The spawner with ten lanes at x = 12 (off screen to the right), y -4.5..4.5, the stage's
-		/// enemies, two bosses and the boss warning; progress bar beside it. Singles every
+		/// two kinds of enemy, two bosses and the boss warning; progress bar beside it. Singles every
 		/// <paramref name="single"/> s, formations every <paramref name="lineup"/> s.
 		/// </summary>
 		static (CreateEnemys spawner, UISlider progress) Waves(float single, float lineup)
 		{
 			var lanes = Enumerable.Range(0, 10).Select(i => Node("Lane" + i, null, new Vector3(12, 4.5f - i, 0))).ToArray();
-			var enemy = EnemyPrefab(health: 100, power: 10, speed: 1, levelHealth: 4);
+			// Levels up to 20 draw from the first kind, up to 50 from the first two.
+			var kinds = new[] { EnemyPrefab(health: 100, power: 10, speed: 1, levelHealth: 4), EnemyPrefab(health: 100, power: 10, speed: 1, levelHealth: 4, name: "Runner") };
 			var boss = EnemyPrefab(health: 1000, power: 20, speed: 1, boss: true, name: "Boss");
 			var spawner = Add<CreateEnemys>(setup: c =>
 			{
 				c.enemyStartPos = lanes;
-				c.stage1enemys = new[] { enemy };
+				c.stage1enemys = kinds;
 				c.boss = new[] { boss, boss };
 				c.objBossComeEfx = Efx("BossComes");
 				c.CreateEnemyTimemin = c.CreateEnemyTimemax = single;
@@ -34,7 +35,7 @@ namespace Game.Tests
 		public void StartSpawnsSinglesAndFormationsUntilTheProgressBarRunsOut()
 		{
 			AntiDataManager.SaveIntData("UD_STAGE", 1);
-			AntiDataManager.SaveIntData("UD_GAMELEVEL", 25);
+			AntiDataManager.SaveIntData("UD_GAMELEVEL", 22);
 			MainCamera();
 			UIRoot();
 			Run();
@@ -47,15 +48,14 @@ namespace Game.Tests
 			start.StartGames();
 			Assert.True(RunDatas.B_GAMESTART);
 			EngineRunner.Run(5.5f);
-			// Level 25: 90 s of waves; one single after 5 s.
+			// Level 22 (no boss level): 90 s of waves; one single after 5 s.
 			Assert.Single(RunDatas.LST_ENEMYS);
 			Assert.InRange(progress.value, 0.93f, 0.95f);
-			// Level 25 adds 4 health a level (100 -> 200) and 2 % fire power a level (10 -> 15).
-			Assert.Equal(200, Health(RunDatas.LST_ENEMYS[0]));
-			Assert.Equal(15, Body(RunDatas.LST_ENEMYS[0]).GetComponent<EnemysDatas>().fBaseFirePower);
+			// 4 health a level (100 -> 188) and 2 % fire power a level (10 -> 14.4).
+			Assert.Equal(188, Health(RunDatas.LST_ENEMYS[0]));
+			Assert.Equal(14.4f, Body(RunDatas.LST_ENEMYS[0]).GetComponent<EnemysDatas>().fBaseFirePower, 3);
 			EngineRunner.Run(15.5f);
 			// At 21 s: four singles and a formation of four.
-			System.Console.WriteLine(string.Join(" ", RunDatas.LST_ENEMYS.Select(e => e.transform.position.x + "/" + e.transform.position.y)));
 			Assert.Equal(8, RunDatas.LST_ENEMYS.Count);
 
 			EngineRunner.Run(70, 0.1f);
