@@ -13,19 +13,7 @@ namespace Game.Tests
 	/// </summary>
 	public abstract class BattleScene : Scene
 	{
-		// ---- plain objects -------------------------------------------------------------------------
-
-		/// <summary>An object under <paramref name="parent"/> (or at the top) at a local position.</summary>
-		protected static GameObject Node(string name, GameObject parent = null, Vector3 local = default)
-		{
-			var go = new GameObject(name);
-			if (parent != null) go.transform.parent = parent.transform;
-			go.transform.localPosition = local;
-			return go;
-		}
-
-		protected static T Node<T>(string name, GameObject parent = null, Vector3 local = default) where T : Component =>
-			Node(name, parent, local).AddComponent<T>();
+		// ---- effects and the screen ----------------------------------------------------------------
 
 		/// <summary>An empty prefab, for effects and text pop-ups that are only instantiated; tagged with its name so its copies can be found.</summary>
 		protected static GameObject Efx(string name) => EngineRunner.MakePrefab(new GameObject(name) { tag = name });
@@ -38,68 +26,16 @@ namespace Game.Tests
 
 		// ---- the scene frame -----------------------------------------------------------------------
 
-		/// <summary>The main camera (tag MainCamera) at the origin, looking at the battlefield.</summary>
-		protected static Camera MainCamera()
+		/// <summary>
+		/// The frame every battle stands in: the main camera (tag MainCamera) at the origin looking at the
+		/// battlefield, the NGUI root (returned) and RunDatas, whose Awake resets the battle state from the save.
+		/// </summary>
+		protected static GameObject Battlefield()
 		{
-			var cam = Node<Camera>("Main Camera", null, new Vector3(0, 0, -10));
-			cam.gameObject.tag = "MainCamera";
-			return cam;
-		}
-
-		/// <summary>The NGUI root; UIGetRoot.Start (first frame) makes it the parent of pop-ups.</summary>
-		protected static GameObject UIRoot() => Add<UIGetRoot>("UI Root").gameObject;
-
-		/// <summary>The UIShowInfo notice prefab: its label is on the same object.</summary>
-		protected static GameObject InfoPrefab()
-		{
-			var info = Prefab<UIShowInfo>("ShowInfo");
-			info.gameObject.AddComponent<UILabel>();
-			info.objShowInfo = info.gameObject;
-			return info.gameObject;
-		}
-
-		/// <summary>Texts of the notices under the root (their Start copies strInfo into the label).</summary>
-		protected static string[] Infos(GameObject root) =>
-			root.GetComponentsInChildren<UIShowInfo>().Select(i => i.GetComponent<UILabel>().text).ToArray();
-
-		/// <summary>A counter label: tag GoldUI with UILoadGold, or DiamondUI with UILoadDiamond.</summary>
-		protected static UILabel GoldLabel() { var l = Node<UILabel>("Gold"); l.gameObject.tag = "GoldUI"; l.gameObject.AddComponent<UILoadGold>(); return l; }
-		protected static UILabel DiamondLabel() { var l = Node<UILabel>("Diamond"); l.gameObject.tag = "DiamondUI"; l.gameObject.AddComponent<UILoadDiamond>(); return l; }
-
-		/// <summary>An AudioManagerClass with one silent one-second sound, as enemies and buttons carry.</summary>
-		protected static AudioManagerClass Sound(GameObject go)
-		{
-			var audio = go.AddComponent<AudioManagerClass>();
-			audio.AUDIO = new[] { new AudioClip("hit", 1) };
-			audio.MUSIC = new AudioClip[0];
-			return audio;
-		}
-
-		/// <summary>The battle state object; its Awake resets RunDatas from the save.</summary>
-		protected static RunDatas Run() => Add<RunDatas>("RunDatas");
-
-		/// <summary>AchievementDatas as the scene holds it: thresholds of 1000, a cap of level 5, one pop-up prefab.</summary>
-		protected static AchievementDatas Achievements()
-		{
-			var popup = Prefab<UIAchEfxGetshowitem>("AchPopup");
-			popup.objSpr = Node<UISprite>("Icon", popup.gameObject).gameObject;
-			popup.objLblLevel = Node<UILabel>("Level", popup.gameObject).gameObject;
-			var up = popup.gameObject;
-			return Add<AchievementDatas>("AchievementDatas", a =>
-			{
-				a.Guanggao = new GuangGao { objUpEfx = up, LevelUpNeedNum = 1000 };
-				a.cAchGameLevel = new AchGameLevel { objUpEfx = up, fLevelUpGameLevel = 1000 };
-				a.cAchPieces = new AchPieces { objUpEfx = up, fLevelUpPieces = 1000, fLvMax = 5 };
-				a.cAchKillNum = new AchKillNum { objUpEfx = up, fLevelUpKillnum = 1000, fLvMax = 5 };
-				a.cAchSkillnum = new AchSkillNum { objUpEfx = up, fLevelUpSkillnum = 1000, fLvMax = 5, fCangkuAddnum = 10 };
-				a.cAchGold = new AchGold { objUpEfx = up, fLevelUpGold = 1000 };
-				a.cAchDiamond = new AchDiamond { objUpEfx = up, fLevelUpDiamond = 1000 };
-				a.cAchQuality = new AchQuality { objUpEfx = up, fLevelUpQuality = 1000, fLvMax = 5 };
-				a.cAchAmmoBuy = new AchAmmoBuy { objUpEfx = up, fLevelUpAmmoBuy = 1000, fLvMax = 5 };
-				a.cAchSign = new AchSign { objUpEfx = up, fLevelUpSign = 1000 };
-				a.cAchWeapon = new AchGetWeapon { objUpEfx = up, fLvMax = 5 };
-				a.cAchWallhealt = new AchWallHealt { objUpEfx = up, fLvMax = 5 };
-			});
+			Node<Camera>("Main Camera", null, new Vector3(0, 0, -10)).gameObject.tag = "MainCamera";
+			var root = UIRoot();
+			Add<RunDatas>("RunDatas");
+			return root;
 		}
 
 		// ---- data tables (their Awake copies the inspector values into statics) ----------------------
@@ -243,12 +179,12 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// A weapon prefab named by its code, PinyinHelper.GetPinyin(label): WeaponFire, WeaponRotate
+		/// A weapon prefab named by its code, Code(label): WeaponFire, WeaponRotate
 		/// and WeaponDatas (clip of 5) with a muzzle half a unit ahead.
 		/// </summary>
 		protected static GameObject WeaponPrefab(string label, GameObject info)
 		{
-			var weapon = Prefab<WeaponFire>(PinyinHelper.GetPinyin(label));
+			var weapon = Prefab<WeaponFire>(Code(label));
 			weapon.objBulletStartPos = Node("Muzzle", weapon.gameObject, new Vector3(0.5f, 0, 0));
 			weapon.objBullet = BulletPrefab();
 			weapon.objShowInfo = info;
@@ -312,6 +248,24 @@ namespace Game.Tests
 			load.objUISpWeapon2 = slots[2].gameObject;
 			load.objBG = Node("WeaponStand", null, new Vector3(-7, 0, 0));
 			return load;
+		}
+
+		/// <summary>
+		/// The battle armed with the saved weapons: achievements, the weapon table, the clip bar, the three
+		/// slots sharing one ammo bar, the loadout and the gun mount, all sharing one notice prefab.
+		/// </summary>
+		protected static (GameObject root, UIWeaponReloadAmmo reload, UISlider ammo, UIFightUILoadWeapon[] slots, LoadUseWeapon load) ArmedBattle()
+		{
+			var root = Battlefield();
+			var info = InfoPrefab();
+			Achievements();
+			WeaponTable();
+			var reload = ReloadBar(info);
+			var ammo = Node<UISlider>("AmmoBar");
+			var slots = Slots(info, ammo);
+			var load = Loadout(slots, info);
+			Mount();
+			return (root, reload, ammo, slots, load);
 		}
 
 		// ---- wall and store ------------------------------------------------------------------------

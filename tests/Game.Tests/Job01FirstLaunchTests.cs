@@ -5,21 +5,9 @@ using Xunit;
 
 namespace Game.Tests
 {
-	/// <summary>Scene pieces shared by the Job01..Job08 tests (menu screens: UI root, pop-ups, money labels, achievements).</summary>
+	/// <summary>Scene pieces of the Job01..Job08 tests beyond Scene's: the "+N" reward pop-up and the achievement pop-ups.</summary>
 	public abstract class Job0Scene : Scene
 	{
-		/// <summary>The NGUI root; UIGetRoot.Start (first frame) makes it the parent of pop-ups.</summary>
-		protected static GameObject UIRoot() => Add<UIGetRoot>("UI Root").gameObject;
-
-		/// <summary>The UIShowInfo pop-up prefab: its label is on the same object.</summary>
-		protected static GameObject InfoPrefab()
-		{
-			var info = Prefab<UIShowInfo>("ShowInfo");
-			info.gameObject.AddComponent<UILabel>();
-			info.objShowInfo = info.gameObject;
-			return info.gameObject;
-		}
-
 		/// <summary>A "+N" reward pop-up prefab (UIUnityGold) whose label is on the same object.</summary>
 		protected static GameObject GoldEfxPrefab()
 		{
@@ -29,58 +17,10 @@ namespace Game.Tests
 			return efx.gameObject;
 		}
 
-		protected static UILabel GoldLabel() => MoneyLabel<UILoadGold>("GoldUI");
-		protected static UILabel DiamondLabel() => MoneyLabel<UILoadDiamond>("DiamondUI");
-
-		static UILabel MoneyLabel<T>(string tag) where T : Component
-		{
-			var go = new GameObject(tag) { tag = tag };
-			var label = go.AddComponent<UILabel>();
-			go.AddComponent<T>();
-			return label;
-		}
-
-		/// <summary>Texts of the UIShowInfo pop-ups under the root.</summary>
-		protected static string[] Infos(GameObject root) =>
-			root.GetComponentsInChildren<UIShowInfo>().Select(i => i.GetComponent<UILabel>().text).ToArray();
-
 		/// <summary>Achievement pop-ups under the root: icon sprite and level text.</summary>
 		protected static string[] AchPopups(GameObject root) =>
 			root.GetComponentsInChildren<UIAchEfxGetshowitem>()
-				.Select(a => a.objSpr.GetComponent<UISprite>().spriteName + " " + a.objLblLevel.GetComponent<UILabel>().text).ToArray();
-
-		/// <summary>AchievementDatas as the menu scene holds it: every achievement shares one pop-up prefab, with
-		/// thresholds of 1000 and a cap of level 5 unless <paramref name="setup"/> says otherwise.</summary>
-		protected static AchievementDatas Achievements(Action<AchievementDatas> setup = null)
-		{
-			var popup = Prefab<UIAchEfxGetshowitem>("AchPopup");
-			popup.objSpr = Child<UISprite>(popup.gameObject, "Icon").gameObject;
-			popup.objLblLevel = Child<UILabel>(popup.gameObject, "Level").gameObject;
-			var up = popup.gameObject;
-			return Add<AchievementDatas>("AchievementDatas", a =>
-			{
-				a.Guanggao = new GuangGao { objUpEfx = up, LevelUpNeedNum = 1000 };
-				a.cAchGameLevel = new AchGameLevel { objUpEfx = up, fLevelUpGameLevel = 1000 };
-				a.cAchPieces = new AchPieces { objUpEfx = up, fLevelUpPieces = 1000, fLvMax = 5 };
-				a.cAchKillNum = new AchKillNum { objUpEfx = up, fLevelUpKillnum = 1000, fLvMax = 5 };
-				a.cAchSkillnum = new AchSkillNum { objUpEfx = up, fLevelUpSkillnum = 1000, fLvMax = 5 };
-				a.cAchGold = new AchGold { objUpEfx = up, fLevelUpGold = 1000 };
-				a.cAchDiamond = new AchDiamond { objUpEfx = up, fLevelUpDiamond = 1000 };
-				a.cAchQuality = new AchQuality { objUpEfx = up, fLevelUpQuality = 1000, fLvMax = 5 };
-				a.cAchAmmoBuy = new AchAmmoBuy { objUpEfx = up, fLevelUpAmmoBuy = 1000, fLvMax = 5 };
-				a.cAchSign = new AchSign { objUpEfx = up, fLevelUpSign = 1000 };
-				a.cAchWeapon = new AchGetWeapon { objUpEfx = up, fLevelUpGetWeapon = 1, fLvMax = 5 };
-				a.cAchWallhealt = new AchWallHealt { objUpEfx = up, fLvMax = 5 };
-				setup?.Invoke(a);
-			});
-		}
-
-		protected static T Child<T>(GameObject parent, string name) where T : Component
-		{
-			var go = new GameObject(name);
-			go.transform.parent = parent.transform;
-			return go.AddComponent<T>();
-		}
+				.Select(a => a.objSpr.GetComponent<UISprite>().spriteName + " " + Text(a.objLblLevel)).ToArray();
 	}
 
 	public class Job01FirstLaunchTests : Job0Scene

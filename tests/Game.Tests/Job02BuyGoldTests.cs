@@ -5,6 +5,9 @@ namespace Game.Tests
 {
 	public class Job02BuyGoldTests : Job0Scene
 	{
+		/// <summary>The button that buys 1000 gold for 4 diamonds.</summary>
+		static UIBuyGold BuyGold() => Add<UIBuyGold>(setup: b => { b.lGold = 1000; b.lNeedGold = 4; b.objShowInfo = InfoPrefab(); });
+
 		[Fact]
 		public void BuyingGoldSpendsDiamondsAndCountsTowardTheDiamondAchievement()
 		{
@@ -13,7 +16,7 @@ namespace Game.Tests
 			Achievements(a => { a.cAchDiamond.fLevelUpDiamond = 8; a.cAchDiamond.fAddGoldnum = 50; });
 			var gold = GoldLabel();
 			var diamonds = DiamondLabel();
-			var buy = Add<UIBuyGold>(setup: b => { b.lGold = 1000; b.lNeedGold = 4; b.objShowInfo = InfoPrefab(); });
+			var buy = BuyGold();
 			Frames();
 
 			Click(buy);
@@ -40,7 +43,7 @@ namespace Game.Tests
 			AntiDataManager.SaveLongData("UD_DIAMOND", 3);
 			var root = UIRoot();
 			Achievements();
-			var buy = Add<UIBuyGold>(setup: b => { b.lGold = 1000; b.lNeedGold = 4; b.objShowInfo = InfoPrefab(); });
+			var buy = BuyGold();
 			Frames();
 
 			Click(buy);

@@ -124,8 +124,8 @@ namespace Game.Tests
 			(GameObject noAds, Transform other) Shop()
 			{
 				var grid = Add<UIGrid>("Buttons", g => g.cellWidth = 200);
-				var noAds = Child<UILabel>(grid.gameObject, "NoAds").gameObject;
-				var other = Child<UILabel>(grid.gameObject, "Diamonds").transform;
+				var noAds = Node<UILabel>("NoAds", grid.gameObject).gameObject;
+				var other = Node<UILabel>("Diamonds", grid.gameObject).transform;
 				Add<UICheckNoAdsClearBtn>(setup: c => { c.objNoAdsBtn = noAds; c.objNoadsParent = grid.gameObject; });
 				EngineRunner.Run(0.1f);
 				return (noAds, other);

@@ -26,7 +26,7 @@ namespace Game.Tests
 			var row = new GameObject("Days");
 			var days = Enumerable.Range(1, 7).Select(d =>
 			{
-				var gift = Child<UIGetGift>(row, "Day" + d);
+				var gift = Node<UIGetGift>("Day" + d, row);
 				gift.gameObject.AddComponent<UISprite>();
 				gift.gameObject.AddComponent<BoxCollider2D>();
 				gift.objEfx = efx;

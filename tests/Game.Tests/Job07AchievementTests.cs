@@ -26,7 +26,7 @@ namespace Game.Tests
 		/// <summary>A panel entry with its level label (a child) and the shared info label, as the inspector wires it.</summary>
 		static T Entry<T>(UILabel info) where T : Component => Add<T>(setup: e =>
 		{
-			typeof(T).GetField("objShowLevel").SetValue(e, Child<UILabel>(e.gameObject, "Lv").gameObject);
+			typeof(T).GetField("objShowLevel").SetValue(e, Node<UILabel>("Lv", e.gameObject).gameObject);
 			typeof(T).GetField("objShowInfo").SetValue(e, info.gameObject);
 			typeof(T).GetField("strInfo").SetValue(e, typeof(T).Name + " info");
 		});

@@ -8,22 +8,13 @@ namespace Game.Tests
 	{
 		static string[] Playing(string tag) => GameObject.FindGameObjectsWithTag(tag).Select(g => g.name).ToArray();
 
-		/// <summary>An AudioManagerClass with its clips (one click sound; music clips by name).</summary>
-		static AudioManagerClass Audio(GameObject go, params string[] music)
-		{
-			var a = go.AddComponent<AudioManagerClass>();
-			a.MUSIC = music.Select(m => new AudioClip(m, 60)).ToArray();
-			a.AUDIO = new[] { new AudioClip("click", 1) };
-			return a;
-		}
-
-		static void StageMusic() => Add<LoadBGM>("BGM", b => Audio(b.gameObject, "city", "factory", "cemetery", "jungle"));
+		static void StageMusic() => Add<LoadBGM>("BGM", b => Sound(b.gameObject, "city", "factory", "cemetery", "jungle"));
 
 		static UIAudioController Button(bool music)
 		{
 			var button = Add<UIAudioController>(music ? "MusicButton" : "SoundButton", b => { b.bMusic = music; b.bSound = !music; });
 			button.gameObject.AddComponent<UISprite>();
-			Audio(button.gameObject, "menu");
+			Sound(button.gameObject, "menu");
 			return button;
 		}
 
@@ -32,7 +23,7 @@ namespace Game.Tests
 		{
 			AntiDataManager.SaveFloatData("UD_NOMUSIC", 1);
 			AntiDataManager.SaveIntData("UD_STAGE", 2);
-			Add<Camera>("Main Camera", c => Audio(c.gameObject, "menu"), "MainCamera");
+			Add<Camera>("Main Camera", c => Sound(c.gameObject, "menu"), "MainCamera");
 			var button = Button(music: true);
 			StageMusic();
 			Frames();
@@ -78,7 +69,7 @@ namespace Game.Tests
 			Assert.Empty(EngineRunner.Errors);
 		}
 
-		static BossShowChangeMusic Boss() => Add<BossShowChangeMusic>("Boss", b => Audio(b.gameObject, "city"));
+		static BossShowChangeMusic Boss() => Add<BossShowChangeMusic>("Boss", b => Sound(b.gameObject, "city"));
 
 		[Fact]
 		public void BossMusicStopsTheStageMusicAndRestartsItWhenTheBossGoes()

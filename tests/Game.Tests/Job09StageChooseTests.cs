@@ -1,95 +1,9 @@
-using System;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
 {
-	/// <summary>Menu-screen set-up shared by the jobs 9 to 16 tests: the UI root, the notice pop-up, gold labels.</summary>
-	public abstract class Job09To16Scene : Scene
-	{
-		/// <summary>The NGUI root; UIGetRoot.Start (first frame) makes it the parent of pop-ups.</summary>
-		protected static GameObject UIRoot() => Add<UIGetRoot>("UI Root").gameObject;
-
-		/// <summary>The UIShowInfo notice prefab: its label and an AudioManagerClass on the same object.</summary>
-		protected static GameObject InfoPrefab()
-		{
-			var info = Prefab<UIShowInfo>("ShowInfo");
-			info.gameObject.AddComponent<UILabel>();
-			Sound(info.gameObject);
-			info.objShowInfo = info.gameObject;
-			return info.gameObject;
-		}
-
-		/// <summary>Texts of the notices under the root (their Start copies strInfo into the label).</summary>
-		protected static string[] Infos(GameObject root) =>
-			root.GetComponentsInChildren<UIShowInfo>().Select(i => i.GetComponent<UILabel>().text).ToArray();
-
-		/// <summary>An AudioManagerClass as the inspector leaves it: no clips.</summary>
-		protected static AudioManagerClass Sound(GameObject go)
-		{
-			var audio = go.AddComponent<AudioManagerClass>();
-			audio.AUDIO = new AudioClip[0];
-			audio.MUSIC = new AudioClip[0];
-			return audio;
-		}
-
-		/// <summary>A gold counter label (tag GoldUI, UILoadGold).</summary>
-		protected static UILabel GoldLabel()
-		{
-			var go = new GameObject("Gold") { tag = "GoldUI" };
-			var label = go.AddComponent<UILabel>();
-			go.AddComponent<UILoadGold>();
-			return label;
-		}
-
-		protected static UILabel Label(string name, GameObject parent = null)
-		{
-			var go = new GameObject(name);
-			if (parent != null) go.transform.parent = parent.transform;
-			return go.AddComponent<UILabel>();
-		}
-
-		protected static T Child<T>(GameObject parent, string name) where T : Component
-		{
-			var go = new GameObject(name);
-			go.transform.parent = parent.transform;
-			return go.AddComponent<T>();
-		}
-
-		/// <summary>A scene button: collider and UIButton, as NGUI needs for clicks.</summary>
-		protected static T Button<T>(string name, Action<T> setup = null) where T : Component =>
-			Add<T>(name, b =>
-			{
-				b.gameObject.AddComponent<BoxCollider2D>();
-				b.gameObject.AddComponent<UIButton>();
-				setup?.Invoke(b);
-			});
-
-		/// <summary>AchievementDatas as the menu scene holds it, thresholds far off (no level-up) and a cap of 5.</summary>
-		protected static AchievementDatas Achievements()
-		{
-			return Add<AchievementDatas>("AchievementDatas", a =>
-			{
-				a.Guanggao = new GuangGao { LevelUpNeedNum = 1000 };
-				a.cAchGameLevel = new AchGameLevel { fLevelUpGameLevel = 1000 };
-				a.cAchPieces = new AchPieces { fLevelUpPieces = 1000, fLvMax = 5 };
-				a.cAchKillNum = new AchKillNum { fLevelUpKillnum = 1000, fLvMax = 5 };
-				a.cAchSkillnum = new AchSkillNum { fLevelUpSkillnum = 1000, fLvMax = 5 };
-				a.cAchGold = new AchGold { fLevelUpGold = 100000 };
-				a.cAchDiamond = new AchDiamond { fLevelUpDiamond = 1000 };
-				a.cAchQuality = new AchQuality { fLevelUpQuality = 1000, fLvMax = 5 };
-				a.cAchAmmoBuy = new AchAmmoBuy { fLevelUpAmmoBuy = 1000, fLvMax = 5 };
-				a.cAchSign = new AchSign { fLevelUpSign = 1000 };
-				a.cAchWeapon = new AchGetWeapon { fLevelUpGetWeapon = 1000, fLvMax = 0 };
-				a.cAchWallhealt = new AchWallHealt { fLvMax = 5 };
-			});
-		}
-
-		protected static string Code(string label) => PinyinHelper.GetPinyin(label);
-	}
-
-	public class Job09StageChooseTests : Job09To16Scene
+	public class Job09StageChooseTests : Scene
 	{
 		[Fact]
 		public void ChoosingAStageSavesItAndTheRebuiltScreenTicksIt()

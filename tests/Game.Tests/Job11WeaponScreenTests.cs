@@ -6,7 +6,7 @@ using Xunit;
 namespace Game.Tests
 {
 	/// <summary>The weapon screen as the menu scene holds it: the detail panel every weapon button fills.</summary>
-	public abstract class Job11WeaponScene : Job09To16Scene
+	public abstract class Job11WeaponScene : Scene
 	{
 		protected class Panel
 		{
@@ -23,35 +23,36 @@ namespace Game.Tests
 		{
 			var p = new Panel
 			{
-				gunType = Label("GunType"), ammo = Label("Ammo"), buyAmmoGold = Label("BuyAmmoGold"),
-				buyStartGold = Label("BuyStartGold"), buyPieces = Label("BuyQualityPieces"), havePieces = Label("HaveQualityPieces"),
+				gunType = Node<UILabel>("GunType"), ammo = Node<UILabel>("Ammo"), buyAmmoGold = Node<UILabel>("BuyAmmoGold"),
+				buyStartGold = Node<UILabel>("BuyStartGold"), buyPieces = Node<UILabel>("BuyQualityPieces"),
+				havePieces = Node<UILabel>("HaveQualityPieces"),
 				piecesPrg = new GameObject("QualityPrg").AddComponent<UISlider>(),
 				stars = new GameObject("Stars"), pieceFullEfx = new GameObject("PieceFullEfx"),
 				upStartEfx = Prefab<UIWidget>("UpStartEfx").gameObject,
 				quality = Enumerable.Range(1, 5).Select(i => new GameObject("QualityLv" + i).AddComponent<UIToggle>()).ToArray(),
 			};
-			for (int i = 0; i < 6; i++) Child<UISprite>(p.stars, "Star" + i);
+			for (int i = 0; i < 6; i++) Node<UISprite>("Star" + i, p.stars);
 			p.propertyParent = new GameObject("Properties");
 			p.propertyParent.AddComponent<UIGrid>();
 
 			var row = Prefab<UISetPropertyObj>("PropertyRow");
-			row.objPropertyName = Child<UILabel>(row.gameObject, "Name").gameObject;
-			row.objPropertyLV = Child<UILabel>(row.gameObject, "LV").gameObject;
-			row.objPropertyProgress = Child<UISlider>(row.gameObject, "Progress").gameObject;
-			row.objPrgMaxColor = Child<UISprite>(row.gameObject, "PrgColor").gameObject;
-			row.objPropertyLVUpBtn = Child<UIButton>(row.gameObject, "LvUp").gameObject;
+			row.objPropertyName = Node<UILabel>("Name", row.gameObject).gameObject;
+			row.objPropertyLV = Node<UILabel>("LV", row.gameObject).gameObject;
+			row.objPropertyProgress = Node<UISlider>("Progress", row.gameObject).gameObject;
+			row.objPrgMaxColor = Node<UISprite>("PrgColor", row.gameObject).gameObject;
+			row.objPropertyLVUpBtn = Node<UIButton>("LvUp", row.gameObject).gameObject;
 			row.objPropertyLVUpBtn.AddComponent<BoxCollider2D>();
 			lvUp?.Invoke(row.objPropertyLVUpBtn);
-			row.objLvMax = Child<UIWidget>(row.gameObject, "LvMax").gameObject;
+			row.objLvMax = Node<UIWidget>("LvMax", row.gameObject).gameObject;
 			row.objLvMax.SetActive(false);
-			row.objLvmaxLbl = Child<TweenScale>(row.gameObject, "LvMaxLbl").gameObject;
+			row.objLvmaxLbl = Node<TweenScale>("LvMaxLbl", row.gameObject).gameObject;
 			row.objLvmaxLbl.GetComponent<TweenScale>().enabled = false;
-			row.objLvMaxShowData = Child<UILabel>(row.gameObject, "LvMaxData").gameObject;
+			row.objLvMaxShowData = Node<UILabel>("LvMaxData", row.gameObject).gameObject;
 			p.propertyRow = row.gameObject;
 
 			// The equip notice carries the clip slot the marker fills with its equip sound.
 			var info = InfoPrefab();
-			info.GetComponent<AudioManagerClass>().AUDIO = new[] { new AudioClip("Click", 0.1f) };
+			Sound(info).AUDIO = new[] { new AudioClip("Click", 0.1f) };
 			p.eq = EqMarker("Eq", info);
 			p.eqed = EqMarker("Eqed", info);
 			p.slots = new[] { "NomalWeapon", "SPWeapon1", "SPWeapon2" }.Select(Slot).ToArray();
@@ -123,7 +124,7 @@ namespace Game.Tests
 			lockPrefab.gameObject.AddComponent<BoxCollider2D>();
 			var buyPrefab = Prefab<UIWeaponBuy>("Buy");
 			buyPrefab.objShowInfo = InfoPrefab();
-			buyPrefab.objShowGold = Child<UILabel>(buyPrefab.gameObject, "Price").gameObject;
+			buyPrefab.objShowGold = Node<UILabel>("Price", buyPrefab.gameObject).gameObject;
 			buyPrefab.gameObject.tag = "WeaponBuyUI";
 			Sound(buyPrefab.gameObject);
 			var l = w.gameObject.AddComponent<UIWeaponLock>();
@@ -138,8 +139,6 @@ namespace Game.Tests
 		protected static UIWeaponEQ Marker(UIWeaponSelect w) => w.GetComponentsInChildren<UIWeaponEQ>().Single();
 
 		protected static UISetPropertyObj[] Rows(Panel p) => p.propertyParent.GetComponentsInChildren<UISetPropertyObj>();
-
-		protected static string Text(GameObject go) => go.GetComponent<UILabel>().text;
 	}
 
 	public class Job11WeaponScreenTests : Job11WeaponScene
@@ -209,7 +208,8 @@ namespace Game.Tests
 			DefaultWeaponDatas.JIATELIN_LEVELUP_QUALITYPIECES = 10;
 			DefaultWeaponDatas.JIATELIN_BUJI_BUYAMMOGOLD = 60;
 			var root = UIRoot();
-			Achievements();
+			// The weapons-collection achievement takes no level, so the purchase stays counted.
+			Achievements(a => a.cAchWeapon.fLvMax = 0);
 			var gold = GoldLabel();
 			var p = WeaponPanel();
 			var gattling = Weapon(p, "Gattling", w => w.bJiaTeLin = true);
@@ -314,14 +314,20 @@ namespace Game.Tests
 			Sound(a.gameObject);
 		});
 
-		[Fact]
-		public void RefillingAmmoChargesTheShownPriceAndFillsTheWeapon()
+		/// <summary>The Cold weapon with 3 of 12 rounds at 30 gold a refill, and <paramref name="gold"/> in the purse.</summary>
+		static void ColdAmmo(long gold)
 		{
 			AntiDataManager.SaveIntData("WD_COOL_AMMONOW", 3);
 			AntiDataManager.SaveIntData("WD_COOL_AMMOSMAX", 12);
-			AntiDataManager.SaveLongData("UD_GOLD", 100);
+			AntiDataManager.SaveLongData("UD_GOLD", gold);
 			DefaultWeaponDatas.COOL_BUJI_BUYAMMOGOLD = 30;
 			DefaultWeaponDatas.COOL_LEVELUP_QUALITYPIECES = 10;
+		}
+
+		[Fact]
+		public void RefillingAmmoChargesTheShownPriceAndFillsTheWeapon()
+		{
+			ColdAmmo(gold: 100);
 			var root = UIRoot();
 			Achievements();
 			var gold = GoldLabel();
@@ -351,11 +357,7 @@ namespace Game.Tests
 		[Fact]
 		public void RefillIsRefusedWhenShortOfGoldAndNeedlessForUnlimitedAmmo()
 		{
-			AntiDataManager.SaveIntData("WD_COOL_AMMONOW", 3);
-			AntiDataManager.SaveIntData("WD_COOL_AMMOSMAX", 12);
-			AntiDataManager.SaveLongData("UD_GOLD", 10);
-			DefaultWeaponDatas.COOL_BUJI_BUYAMMOGOLD = 30;
-			DefaultWeaponDatas.COOL_LEVELUP_QUALITYPIECES = 10;
+			ColdAmmo(gold: 10);
 			DefaultWeaponDatas.BOW_LEVELUP_QUALITYPIECES = 10;
 			var root = UIRoot();
 			Achievements();

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job12WarRechargeTests : Job09To16Scene
+	public class Job12WarRechargeTests : Scene
 	{
 		class Row { public GameObject row; public UISprite ico; public UISlider prg; public UILabel gold; public UIWarBuyAmmo buy; }
 
@@ -14,11 +14,11 @@ namespace Game.Tests
 			var info = InfoPrefab();
 			Row MakeRow(string name)
 			{
-				var r = new Row { row = Child<UIWidget>(panel.gameObject, name).gameObject };
-				r.ico = Child<UISprite>(r.row, "Ico");
-				r.prg = Child<UISlider>(r.row, "Prg");
-				r.gold = Child<UILabel>(r.row, "Gold");
-				r.buy = Child<UIWarBuyAmmo>(r.row, "Buy");
+				var r = new Row { row = Node<UIWidget>(name, panel.gameObject).gameObject };
+				r.ico = Node<UISprite>("Ico", r.row);
+				r.prg = Node<UISlider>("Prg", r.row);
+				r.gold = Node<UILabel>("Gold", r.row);
+				r.buy = Node<UIWarBuyAmmo>("Buy", r.row);
 				r.buy.gameObject.AddComponent<BoxCollider2D>();
 				r.buy.objShowInfo = info;
 				r.buy.objUIPrg = r.prg.gameObject;
@@ -32,7 +32,7 @@ namespace Game.Tests
 			panel.objUISp1Gold = sp1.gold.gameObject; panel.objUISp1BuyAmmoBtn = sp1.buy.gameObject;
 			panel.objUISp2Weapon = sp2.row; panel.objUISp2ICO = sp2.ico.gameObject; panel.objUISp2Prg = sp2.prg.gameObject;
 			panel.objUISp2Gold = sp2.gold.gameObject; panel.objUISp2BuyAmmoBtn = sp2.buy.gameObject;
-			panel.objUIBtn = Child<UIWidget>(panel.gameObject, "GoOn").gameObject;
+			panel.objUIBtn = Node<UIWidget>("GoOn", panel.gameObject).gameObject;
 			return panel;
 		}
 

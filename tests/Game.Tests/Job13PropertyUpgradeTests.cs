@@ -1,4 +1,4 @@
-using System.Linq;
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -10,10 +10,10 @@ namespace Game.Tests
 		static Panel ScreenWithUpgradePanel()
 		{
 			var panel = Prefab<UIShowPropertyUpUIData>("PropertyUpUI");
-			panel.objNowLevelData = Child<UILabel>(panel.gameObject, "Now").gameObject;
-			panel.objNextLevelData = Child<UILabel>(panel.gameObject, "Next").gameObject;
-			panel.objLevelUpMoney = Child<UILabel>(panel.gameObject, "Money").gameObject;
-			var up = Child<UIPropertyUpdate>(panel.gameObject, "LevelUp");
+			panel.objNowLevelData = Node<UILabel>("Now", panel.gameObject).gameObject;
+			panel.objNextLevelData = Node<UILabel>("Next", panel.gameObject).gameObject;
+			panel.objLevelUpMoney = Node<UILabel>("Money", panel.gameObject).gameObject;
+			var up = Node<UIPropertyUpdate>("LevelUp", panel.gameObject);
 			up.gameObject.AddComponent<BoxCollider2D>();
 			Sound(up.gameObject);
 			up.objPropertyUpUI = panel.gameObject;
@@ -24,18 +24,27 @@ namespace Game.Tests
 			return WeaponPanel(lvUp => lvUp.AddComponent<UIShowPropertyLvUpUI>().objShowPropertyLvUPUI = panel.gameObject);
 		}
 
-		/// <summary>Selects the weapon, then clicks the LV-up button of its first property row; returns the opened panel.</summary>
-		static UIShowPropertyUpUIData OpenUpgrade(Panel p, UIWeaponSelect weapon)
+		/// <summary>
+		/// The screen with one weapon button (<paramref name="setup"/> sets its flags): selects it, then clicks the
+		/// LV-up button of its first property row; returns the screen and the opened panel.
+		/// </summary>
+		static (Panel p, UIShowPropertyUpUIData panel) OpenUpgrade(string name, Action<UIWeaponSelect> setup)
 		{
+			var p = ScreenWithUpgradePanel();
+			var weapon = Weapon(p, name, setup);
+			Frames();
 			Click(weapon);
 			Frames();
 			Click(Rows(p)[0].objPropertyLVUpBtn.GetComponent<UIShowPropertyLvUpUI>());
 			Frames();
-			return Rows(p)[0].GetComponentInChildren<UIShowPropertyUpUIData>();
+			return (p, Rows(p)[0].GetComponentInChildren<UIShowPropertyUpUIData>());
 		}
 
 		static string[] Shown(UIShowPropertyUpUIData panel) =>
 			new[] { Text(panel.objNowLevelData), Text(panel.objNextLevelData), Text(panel.objLevelUpMoney) };
+
+		/// <summary>The Crossbow, power only.</summary>
+		static void Crossbow(UIWeaponSelect w) { w.bShouwNu = true; w.bIsNomalWeapon = true; w.bAttackpower = true; }
 
 		static void CrossbowPower(int level, long gold)
 		{
@@ -55,11 +64,7 @@ namespace Game.Tests
 			UIRoot();
 			Achievements();
 			var gold = GoldLabel();
-			var p = ScreenWithUpgradePanel();
-			var bow = Weapon(p, "Crossbow", w => { w.bShouwNu = true; w.bIsNomalWeapon = true; w.bAttackpower = true; });
-			Frames();
-
-			var panel = OpenUpgrade(p, bow);
+			var (p, panel) = OpenUpgrade("Crossbow", Crossbow);
 			Assert.Equal(Code("Power"), UIRunDatas.STR_UI_SELECTPROPERTYTYPE);
 			Assert.Equal(new Vector3(-128.3f, -69f, 0), panel.transform.localPosition);
 			Assert.Equal(new[] { "Now：30", "Next：35", "150" }, Shown(panel));
@@ -81,10 +86,7 @@ namespace Game.Tests
 			CrossbowPower(9, 100);
 			var root = UIRoot();
 			Achievements();
-			var p = ScreenWithUpgradePanel();
-			var bow = Weapon(p, "Crossbow", w => { w.bShouwNu = true; w.bIsNomalWeapon = true; w.bAttackpower = true; });
-			Frames();
-			var panel = OpenUpgrade(p, bow);
+			var (p, panel) = OpenUpgrade("Crossbow", Crossbow);
 			var up = panel.GetComponentInChildren<UIPropertyUpdate>();
 			Assert.Equal(new[] { "Now：65", "Next：70", "500" }, Shown(panel));
 
@@ -125,10 +127,7 @@ namespace Game.Tests
 			DefaultWeaponDatas.SNIPERRIFLE_LEVELUP_QUALITYPIECES = 10;
 			UIRoot();
 			Achievements();
-			var p = ScreenWithUpgradePanel();
-			var sniper = Weapon(p, "Sniper", w => { w.bJuJi = true; w.bIsAmmo = true; });
-			Frames();
-			var panel = OpenUpgrade(p, sniper);
+			var (p, panel) = OpenUpgrade("Sniper", w => { w.bJuJi = true; w.bIsAmmo = true; });
 			Assert.Equal(new[] { "Now：30", "Next：35", "80" }, Shown(panel));
 
 			Click(panel.GetComponentInChildren<UIPropertyUpdate>());

@@ -14,25 +14,27 @@ namespace Game.Tests
 			s.gameObject.AddComponent<Shake>().objTarget = new GameObject("UICamera");
 		});
 
-		static UIWeaponSelect Pistol(Panel p, int stars, long gold)
+		/// <summary>The weapon screen with the Pistol (3 stars) selected, the add-star button and <paramref name="gold"/> in the purse.</summary>
+		static (GameObject root, Panel p, UIUpdateWeaponStart star) PistolSelected(long gold)
 		{
-			AntiDataManager.SaveIntData("WD_PISTOL_STARTS", stars);
+			var root = UIRoot();
+			Achievements();
+			var p = WeaponPanel();
+			AntiDataManager.SaveIntData("WD_PISTOL_STARTS", 3);
 			AntiDataManager.SaveLongData("UD_GOLD", gold);
 			DefaultWeaponDatas.PISTOL_LEVELUP_STARTSBASEGOLD = 100;
 			DefaultWeaponDatas.PISTOL_LEVELUP_QUALITYPIECES = 10;
-			return Weapon(p, "Pistol", w => { w.bShouwQiang = true; w.bIsNomalWeapon = true; });
+			var pistol = Weapon(p, "Pistol", w => { w.bShouwQiang = true; w.bIsNomalWeapon = true; });
+			var star = StarButton(p);
+			Frames();
+			Click(pistol);
+			return (root, p, star);
 		}
 
 		[Fact]
 		public void AddingAStarChargesTheShownPrice()
 		{
-			UIRoot();
-			Achievements();
-			var p = WeaponPanel();
-			var pistol = Pistol(p, 3, 500);
-			var star = StarButton(p);
-			Frames();
-			Click(pistol);
+			var (_, p, star) = PistolSelected(gold: 500);
 			// 3 steps of +20 %: 100 -> 120 -> 144 -> 172.
 			Assert.Equal("172", p.buyStartGold.text);
 
@@ -51,13 +53,7 @@ namespace Game.Tests
 		[Fact]
 		public void NoStarIsAddedShortOfGoldOrPastSix()
 		{
-			var root = UIRoot();
-			Achievements();
-			var p = WeaponPanel();
-			var pistol = Pistol(p, 3, 100);
-			var star = StarButton(p);
-			Frames();
-			Click(pistol);
+			var (root, _, star) = PistolSelected(gold: 100);
 
 			Click(star);
 			AntiDataManager.SaveLongData("UD_GOLD", 5000);
@@ -72,17 +68,20 @@ namespace Game.Tests
 			Assert.Empty(EngineRunner.Errors);
 		}
 
-		/// <summary>The weapon list (every button carries UIWeaponLock) with the Crossbow selected, and the quality button.</summary>
-		static UIUpdateWeaponQuality QualityScreen(Panel p, out UIWeaponSelect bow, out UIWeaponSelect gattling)
+		/// <summary>The weapon screen: its list (every button carries UIWeaponLock) with the Crossbow selected, and the quality button.</summary>
+		static (GameObject root, Panel p, UIUpdateWeaponQuality quality, UIWeaponSelect bow, UIWeaponSelect gattling) QualityScreen()
 		{
+			var root = UIRoot();
+			Achievements();
+			var p = WeaponPanel();
 			DefaultWeaponDatas.BOW_LEVELUP_QUALITYPIECES = 10;
 			DefaultWeaponDatas.BOW_LEVELUP_STARTSBASEGOLD = 100;
 			DefaultWeaponDatas.JIATELIN_LEVELUP_QUALITYPIECES = 10;
 			AntiDataManager.SaveIntData("UD_HAVE_SHOUNU", 1);
 			var list = new GameObject("WeaponList");
-			bow = Weapon(p, "Crossbow", w => { w.bShouwNu = true; w.bIsNomalWeapon = true; });
+			var bow = Weapon(p, "Crossbow", w => { w.bShouwNu = true; w.bIsNomalWeapon = true; });
 			Lock(bow, l => { });
-			gattling = Weapon(p, "Gattling", w => w.bJiaTeLin = true);
+			var gattling = Weapon(p, "Gattling", w => w.bJiaTeLin = true);
 			Lock(gattling, l => { l.bShouwNu = true; l.nShouNuQUALITYLevel = 2; l.nBuyGold = 600; });
 			bow.transform.parent = list.transform;
 			gattling.transform.parent = list.transform;
@@ -96,7 +95,7 @@ namespace Game.Tests
 			});
 			Frames();
 			Click(bow);
-			return quality;
+			return (root, p, quality, bow, gattling);
 		}
 
 		[Fact]
@@ -105,10 +104,7 @@ namespace Game.Tests
 			AntiDataManager.SaveIntData("WD_BOW_QUALITY", 1);
 			AntiDataManager.SaveIntData("WD_BOW_STARTS", 6);
 			AntiDataManager.SaveIntData("WD_BOW_HAVEQUALITYPIECES", 13);
-			UIRoot();
-			Achievements();
-			var p = WeaponPanel();
-			var quality = QualityScreen(p, out var bow, out var gattling);
+			var (_, p, quality, bow, gattling) = QualityScreen();
 			Assert.NotNull(gattling.GetComponentInChildren<UIWeaponLockClick>());
 
 			Click(quality);
@@ -135,10 +131,7 @@ namespace Game.Tests
 			AntiDataManager.SaveIntData("WD_BOW_QUALITY", 1);
 			AntiDataManager.SaveIntData("WD_BOW_STARTS", 5);
 			AntiDataManager.SaveIntData("WD_BOW_HAVEQUALITYPIECES", 9);
-			var root = UIRoot();
-			Achievements();
-			var p = WeaponPanel();
-			var quality = QualityScreen(p, out _, out _);
+			var (root, _, quality, _, _) = QualityScreen();
 
 			Click(quality);
 			AntiDataManager.SaveIntData("WD_BOW_STARTS", 6);

@@ -3,18 +3,22 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job15DefenseTests : Job09To16Scene
+	public class Job15DefenseTests : Scene
 	{
 		class Screen { public UILabel name, now, next, cost; public GameObject levelUpBtn, info; public UIDefenseLevelUp levelUp; }
 
 		/// <summary>The defence screen's shared detail labels, its level-up button and the notice prefab.</summary>
 		static Screen DefenseScreen()
 		{
-			var s = new Screen { name = Label("Name"), now = Label("Now"), next = Label("Next"), cost = Label("NeedGold"), info = InfoPrefab() };
+			var s = new Screen
+			{
+				name = Node<UILabel>("Name"), now = Node<UILabel>("Now"), next = Node<UILabel>("Next"), cost = Node<UILabel>("NeedGold"),
+				info = InfoPrefab(),
+			};
 			s.levelUp = Button<UIDefenseLevelUp>("LevelUp", l =>
 			{
 				l.gameObject.AddComponent<UISprite>();
-				Child<UILabel>(l.gameObject, "Text");
+				Node<UILabel>("Text", l.gameObject);
 				Sound(l.gameObject);
 				l.objShowLableName = s.name.gameObject;
 				l.objNowLevelData = s.now.gameObject;
@@ -38,8 +42,8 @@ namespace Game.Tests
 				d.objNextLevelData = s.next.gameObject;
 				d.objNeedGold = s.cost.gameObject;
 				d.objLevelUpBtn = s.levelUpBtn;
-				d.objShowLevelLbl = Child<UILabel>(d.gameObject, "Level").gameObject;
-				var lockBtn = Child<UIDefenseLock>(d.gameObject, "Lock");
+				d.objShowLevelLbl = Node<UILabel>("Level", d.gameObject).gameObject;
+				var lockBtn = Node<UIDefenseLock>("Lock", d.gameObject);
 				lockBtn.gameObject.AddComponent<BoxCollider2D>();
 				lockBtn.objShowInfo = s.info;
 				d.objLockBtn = lockBtn.gameObject;
@@ -71,7 +75,7 @@ namespace Game.Tests
 
 			Assert.Equal("WALL_DEF", UIRunDatas.STR_UI_DEFENSETYPESELECT);
 			Assert.Equal(new[] { "Base", "Now：1200", "Next：1300", "300" }, new[] { s.name.text, s.now.text, s.next.text, s.cost.text });
-			Assert.Equal("2", wall.objShowLevelLbl.GetComponent<UILabel>().text);
+			Assert.Equal("2", Text(wall.objShowLevelLbl));
 			Assert.Equal("BtnLvUp", s.levelUpBtn.GetComponent<UISprite>().spriteName);
 
 			Click(s.levelUp);
@@ -81,7 +85,7 @@ namespace Game.Tests
 			Assert.Equal("700", gold.text);
 			Assert.Equal(3, AntiDataManager.LoadIntData("WALL_LEVEL"));
 			Assert.Equal(new[] { "Now：1300", "Next：1400", "400" }, new[] { s.now.text, s.next.text, s.cost.text });
-			Assert.Equal("3", wall.objShowLevelLbl.GetComponent<UILabel>().text);
+			Assert.Equal("3", Text(wall.objShowLevelLbl));
 			var efx = wall.objShowLevelLbl.transform.Find("UpEfx(Clone)");
 			Assert.Equal(new Vector3(0, 28.5f, 0), efx.localPosition);
 			Assert.Empty(EngineRunner.Errors);
@@ -101,7 +105,7 @@ namespace Game.Tests
 			Click(s.levelUp);
 			Assert.Equal(10000, AntiDataManager.LoadLongData("UD_GOLD"));
 			Assert.Equal(100, AntiDataManager.LoadIntData("WALL_LEVEL"));
-			Assert.Equal("100(MAX)", wall.objShowLevelLbl.GetComponent<UILabel>().text);
+			Assert.Equal("100(MAX)", Text(wall.objShowLevelLbl));
 			Assert.Equal(new[] { "Now：11000", "MAX", "" }, new[] { s.now.text, s.next.text, s.cost.text });
 			Click(s.levelUp);
 			Frames();

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job16SupportTests : Job09To16Scene
+	public class Job16SupportTests : Scene
 	{
 		class Screen { public UILabel level, name, intro, data, cost; public UISupportLevelUp levelUp; public GameObject info, efx; }
 
@@ -14,13 +14,14 @@ namespace Game.Tests
 		{
 			var s = new Screen
 			{
-				level = Label("Level"), name = Label("Name"), intro = Label("Intro"), data = Label("Data"), cost = Label("NeedGold"),
+				level = Node<UILabel>("Level"), name = Node<UILabel>("Name"), intro = Node<UILabel>("Intro"),
+				data = Node<UILabel>("Data"), cost = Node<UILabel>("NeedGold"),
 				info = InfoPrefab(), efx = Prefab<UIWidget>("LevelUpEfx").gameObject,
 			};
 			s.levelUp = Button<UISupportLevelUp>("LevelUp", l =>
 			{
 				l.gameObject.AddComponent<UISprite>();
-				Child<UILabel>(l.gameObject, "Text");
+				Node<UILabel>("Text", l.gameObject);
 				Sound(l.gameObject);
 				l.objShowInfo = s.info;
 				l.objNeedGold = s.cost.gameObject;
@@ -40,7 +41,7 @@ namespace Game.Tests
 				e.objShowNeedGold = s.cost.gameObject;
 				e.objLevelUpBtn = s.levelUp.gameObject;
 				e.objLevelUpEfx = s.efx;
-				var lockBtn = Child<UISupportLock>(e.gameObject, "Lock");
+				var lockBtn = Node<UISupportLock>("Lock", e.gameObject);
 				lockBtn.gameObject.AddComponent<BoxCollider2D>();
 				lockBtn.objShowInfo = s.info;
 				e.objLockBtn = lockBtn.gameObject;

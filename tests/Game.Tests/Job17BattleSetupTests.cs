@@ -8,8 +8,8 @@ namespace Game.Tests
 		[Fact]
 		public void TheSavedLoadoutIsBuiltWithItsStatsAndASlotClickSwitchesWeapons()
 		{
-			AntiDataManager.SaveStringData("UD_EQ_NOMALWEAPON", PinyinHelper.GetPinyin("Crossbow"));
-			AntiDataManager.SaveStringData("UD_EQ_SPWEAPON1", PinyinHelper.GetPinyin("Gattling"));
+			AntiDataManager.SaveStringData("UD_EQ_NOMALWEAPON", Code("Crossbow"));
+			AntiDataManager.SaveStringData("UD_EQ_SPWEAPON1", Code("Gattling"));
 			AntiDataManager.SaveIntData("WD_BOW_FIREPOWER", 10);
 			AntiDataManager.SaveIntData("WD_BOW_UPFIREPOWERLEVEL", 2);
 			AntiDataManager.SaveIntData("WD_BOW_FIRESPEED", 80);
@@ -20,22 +20,12 @@ namespace Game.Tests
 			AntiDataManager.SaveIntData("WD_JIATELIN_AMMONOW", 50);
 			// Left over from an earlier battle: the reset puts the normal slot back in use.
 			RunDatas.N_NOWSPWEAPONINDEX = 2;
-			MainCamera();
-			var root = UIRoot();
-			var info = InfoPrefab();
-			Run();
-			Achievements();
-			WeaponTable();
-			var clip = ReloadBar(info);
-			var ammo = Node<UISlider>("AmmoBar");
-			var slots = Slots(info, ammo);
-			var load = Loadout(slots, info);
-			Mount();
+			var (root, clip, ammo, slots, load) = ArmedBattle();
 			Frames();
 
 			// Crossbow: 10 + 5 x level 2; speed 80 fires every 0.2 s; unlimited ammo.
-			var crossbow = load.objBG.transform.Find(PinyinHelper.GetPinyin("Crossbow") + "(Clone)").gameObject;
-			var gattling = load.objBG.transform.Find(PinyinHelper.GetPinyin("Gattling") + "(Clone)").gameObject;
+			var crossbow = load.objBG.transform.Find(Code("Crossbow") + "(Clone)").gameObject;
+			var gattling = load.objBG.transform.Find(Code("Gattling") + "(Clone)").gameObject;
 			Assert.True(crossbow.activeSelf);
 			Assert.False(gattling.activeSelf);
 			Assert.Same(crossbow, RunDatas.OBJ_NOWWEAPON);
@@ -44,7 +34,7 @@ namespace Game.Tests
 			Assert.Equal(20, RunDatas.F_WEAPONFIREPOWER);
 			Assert.Equal(0.2f, RunDatas.F_WEAPONFIRESPEED, 4);
 			Assert.Equal(-1, RunDatas.F_WEAPONAMMO);
-			Assert.Equal("Clip ∞", clip.objClipNum.GetComponent<UILabel>().text);
+			Assert.Equal("Clip ∞", Text(clip.objClipNum));
 			Assert.Equal(500, slots[0].GetComponent<UISprite>().depth);
 
 			Click(slots[1]);
@@ -58,7 +48,7 @@ namespace Game.Tests
 			Assert.Equal(100, RunDatas.F_WEAPONAMMO);
 			Assert.Equal(50, RunDatas.F_WEAPONNOWAMMO);
 			Assert.Equal(0.5f, ammo.value);
-			Assert.Equal("Clip 5", clip.objClipNum.GetComponent<UILabel>().text);
+			Assert.Equal("Clip 5", Text(clip.objClipNum));
 			Assert.Equal(500, slots[1].GetComponent<UISprite>().depth);
 			Assert.Equal(19, slots[0].GetComponent<UISprite>().depth);
 
@@ -82,9 +72,7 @@ namespace Game.Tests
 			AntiDataManager.SaveIntData("LUZHANG_LEVEL", 1);
 			AntiDataManager.SaveIntData("SD_CANGKULEVEL", 2);
 			AntiDataManager.SaveIntData("SD_SHOULEILEVEL", 2);
-			MainCamera();
-			UIRoot();
-			Run();
+			Battlefield();
 			Achievements();
 			DefenceTable();
 			SupportTable();

@@ -7,12 +7,16 @@ namespace Game.Tests
 	public class Job18EnemyWavesTests : BattleScene
 	{
 		/// <summary>
-		/// The spawner with ten lanes at x = 12 (off screen to the right), y -4.5..4.5, the stage's
-		/// two kinds of enemy, two bosses and the boss warning; progress bar beside it. Singles every
-		/// <paramref name="single"/> s, formations every <paramref name="lineup"/> s.
+		/// A stage 1 battle at game level <paramref name="level"/>: the spawner with ten lanes at x = 12
+		/// (off screen to the right), y -4.5..4.5, the stage's two kinds of enemy, two bosses and the boss
+		/// warning; progress bar beside it. Singles every <paramref name="single"/> s, formations every
+		/// <paramref name="lineup"/> s.
 		/// </summary>
-		static (CreateEnemys spawner, UISlider progress) Waves(float single, float lineup)
+		static (CreateEnemys spawner, UISlider progress) Waves(int level, float single, float lineup)
 		{
+			AntiDataManager.SaveIntData("UD_STAGE", 1);
+			AntiDataManager.SaveIntData("UD_GAMELEVEL", level);
+			Battlefield();
 			var lanes = Enumerable.Range(0, 10).Select(i => Node("Lane" + i, null, new Vector3(12, 4.5f - i, 0))).ToArray();
 			// Levels up to 20 draw from the first kind, up to 50 from the first two.
 			var kinds = new[] { EnemyPrefab(health: 100, power: 10, speed: 1, levelHealth: 4), EnemyPrefab(health: 100, power: 10, speed: 1, levelHealth: 4, name: "Runner") };
@@ -34,12 +38,7 @@ namespace Game.Tests
 		[Fact]
 		public void StartSpawnsSinglesAndFormationsUntilTheProgressBarRunsOut()
 		{
-			AntiDataManager.SaveIntData("UD_STAGE", 1);
-			AntiDataManager.SaveIntData("UD_GAMELEVEL", 22);
-			MainCamera();
-			UIRoot();
-			Run();
-			var (_, progress) = Waves(single: 5, lineup: 20);
+			var (_, progress) = Waves(level: 22, single: 5, lineup: 20);
 			var start = Add<GameStart>("StartButton");
 			Frames();
 			EngineRunner.Run(10);
@@ -72,12 +71,7 @@ namespace Game.Tests
 		[Fact]
 		public void ABossLevelSendsItsBossInTheLastTenthWithOneWarning()
 		{
-			AntiDataManager.SaveIntData("UD_STAGE", 1);
-			AntiDataManager.SaveIntData("UD_GAMELEVEL", 10);
-			MainCamera();
-			UIRoot();
-			Run();
-			Waves(single: 5, lineup: 20);
+			Waves(level: 10, single: 5, lineup: 20);
 			Add<GameStart>("StartButton").StartGames();
 			// Level 10: 70 s of waves; singles until 63 s.
 			EngineRunner.Run(62, 0.1f);

@@ -12,8 +12,8 @@ namespace Game.Tests
 		/// </summary>
 		static (GameObject root, UIFightUILoadWeapon[] slots, UIWeaponReloadAmmo reload) Armoury(int ammo)
 		{
-			AntiDataManager.SaveStringData("UD_EQ_NOMALWEAPON", PinyinHelper.GetPinyin("Crossbow"));
-			AntiDataManager.SaveStringData("UD_EQ_SPWEAPON1", PinyinHelper.GetPinyin("Gattling"));
+			AntiDataManager.SaveStringData("UD_EQ_NOMALWEAPON", Code("Crossbow"));
+			AntiDataManager.SaveStringData("UD_EQ_SPWEAPON1", Code("Gattling"));
 			foreach (var w in new[] { "BOW", "JIATELIN" })
 			{
 				AntiDataManager.SaveIntData("WD_" + w + "_FIREPOWER", 10);
@@ -22,16 +22,7 @@ namespace Game.Tests
 			AntiDataManager.SaveIntData("WD_JIATELIN_RELOADTIME", 50);
 			AntiDataManager.SaveIntData("WD_JIATELIN_AMMOSMAX", 100);
 			AntiDataManager.SaveIntData("WD_JIATELIN_AMMONOW", ammo);
-			MainCamera();
-			var root = UIRoot();
-			var info = InfoPrefab();
-			Run();
-			Achievements();
-			WeaponTable();
-			var reload = ReloadBar(info);
-			var slots = Slots(info, Node<UISlider>("AmmoBar"));
-			Loadout(slots, info);
-			Mount();
+			var (root, reload, _, slots, _) = ArmedBattle();
 			// A second into the battle (WeaponFire waits one fire interval from time zero).
 			EngineRunner.Run(1);
 			return (root, slots, reload);
@@ -52,7 +43,7 @@ namespace Game.Tests
 			// 0.5 s held: shots at 0, 0.2 and 0.4 s, each saved.
 			Assert.Equal(4, RunDatas.F_WEAPONNOWAMMO);
 			Assert.Equal(4, AntiDataManager.LoadIntData("WD_JIATELIN_AMMONOW"));
-			Assert.Equal("Clip 2", reload.objClipNum.GetComponent<UILabel>().text);
+			Assert.Equal("Clip 2", Text(reload.objClipNum));
 			// The gun turned toward the touch (WeaponRotate's angle for straight ahead).
 			Assert.Equal(270, RunDatas.OBJ_NOWWEAPON.transform.localEulerAngles.z, 2);
 
@@ -88,7 +79,7 @@ namespace Game.Tests
 			EngineRunner.Run(2);
 			Click(slots[1]);
 			Frames();
-			Assert.Equal("Clip 0", reload.objClipNum.GetComponent<UILabel>().text);
+			Assert.Equal("Clip 0", Text(reload.objClipNum));
 			Assert.Equal(new[] { "Ammunition shortage！" }, Infos(root));
 
 			Input.SetMouse(ScreenPoint(4, 0), true);
@@ -106,9 +97,7 @@ namespace Game.Tests
 		[Fact]
 		public void CriticalPierceKnockBackAndSlowFollowTheWeaponChances()
 		{
-			MainCamera();
-			UIRoot();
-			Run();
+			Battlefield();
 			var prefab = EnemyPrefab(health: 100, speed: 1);
 			var enemies = new[] { 3, 1, -1, -3 }.Select(y => Enemy(prefab, 4, y)).ToArray();
 			var bullet = BulletPrefab();
@@ -172,9 +161,7 @@ namespace Game.Tests
 		[Fact]
 		public void TheSawBladeRicochetsToVisibleEnemiesAndFliesOffWhenNoneIsLeft()
 		{
-			MainCamera();
-			UIRoot();
-			Run();
+			Battlefield();
 			var prefab = EnemyPrefab(health: 100);
 			var top = Enemy(prefab, 2, 2);
 			var bottom = Enemy(prefab, 5, -2);

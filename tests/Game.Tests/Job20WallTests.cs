@@ -10,9 +10,7 @@ namespace Game.Tests
 		static (WallBehit wall, LoadDefenseState looks, TweenColor flash) Fort()
 		{
 			AntiDataManager.SaveIntData("UD_GAMELEVEL", 10);
-			MainCamera();
-			UIRoot();
-			Run();
+			Battlefield();
 			Achievements();
 			DefenceTable();
 			Add<LoadDefenseDatas>();
@@ -23,7 +21,6 @@ namespace Game.Tests
 			return (wall, looks, flash);
 		}
 
-		static string Text(GameObject label) => label.GetComponent<UILabel>().text;
 		static float Bar(GameObject slider) => slider.GetComponent<UISlider>().value;
 
 		[Fact]

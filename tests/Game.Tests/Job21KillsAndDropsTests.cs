@@ -24,9 +24,7 @@ namespace Game.Tests
 			AntiDataManager.SaveLongData("UD_GOLD", 100);
 			AntiDataManager.SaveLongData("UD_DIAMOND", 5);
 			AntiDataManager.SaveFloatData("AchKillNum", 1);
-			MainCamera();
-			var root = UIRoot();
-			Run();
+			var root = Battlefield();
 			Achievements();
 			var gold = GoldLabel();
 			var diamonds = DiamondLabel();
@@ -78,9 +76,7 @@ namespace Game.Tests
 		public void StoreAmmoAndPieceBoxesGiveTheirRewards()
 		{
 			AntiDataManager.SaveIntData("UD_STAGE", 1);
-			MainCamera();
-			var root = UIRoot();
-			Run();
+			var root = Battlefield();
 			Achievements();
 			var store = StoreBar();
 			var boxPrefab = DropBoxPrefab();

@@ -9,10 +9,8 @@ namespace Game.Tests
 		/// <summary>The battle with the support table loaded (store 100, full) and the store bar.</summary>
 		static (GameObject root, GameObject info, UISlider store) Battle()
 		{
-			MainCamera();
-			var root = UIRoot();
+			var root = Battlefield();
 			var info = InfoPrefab();
-			Run();
 			Achievements();
 			SupportTable();
 			Add<LoadSkillDatas>();

@@ -25,16 +25,14 @@ namespace Game.Tests
 		static GameObject[] BattleHud() => new[] { ("Weapon", "Weapons"), ("BGM", "Music"), ("HUD", "MainUI") }
 			.Select(p => { var g = Node(p.Item1); g.tag = p.Item2; return g; }).ToArray();
 
-		static string Label(Component screen, string name) => screen.transform.Find(name).GetComponent<UILabel>().text;
+		static string Label(Component screen, string name) => Text(screen.transform.Find(name).gameObject);
 
 		[Fact]
 		public void WhenTheWavesAreOverAndTheLastEnemyIsGoneTheStageIsWon()
 		{
 			AntiDataManager.SaveIntData("UD_GAMELEVEL", 20);
 			AntiDataManager.SaveIntData("UD_STAGE", 2);
-			MainCamera();
-			var root = UIRoot();
-			Run();
+			var root = Battlefield();
 			Achievements();
 			var hud = BattleHud();
 			EndCheck();
@@ -112,16 +110,14 @@ namespace Game.Tests
 		{
 			AntiDataManager.SaveLongData("UD_DIAMOND", 10);
 			AntiDataManager.SaveLongData("UD_GOLD", 100);
-			MainCamera();
-			var root = UIRoot();
+			var root = Battlefield();
 			var info = InfoPrefab();
-			Run();
 			Achievements();
 			var (goldCards, _) = Cards(true, info);
 			var (diamondCards, diamondPanel) = Cards(false, info);
 			goldCards[0].bIsDouble = true;
 			Frames();
-			Assert.All(goldCards, c => Assert.Equal("+15", c.objStartHowNum.GetComponent<UILabel>().text));
+			Assert.All(goldCards, c => Assert.Equal("+15", Text(c.objStartHowNum)));
 			Assert.Equal(4, RunDatas.LST_STR_GAMBLINGTYPE2.Count);
 
 			Click(goldCards[0]);
@@ -132,7 +128,7 @@ namespace Game.Tests
 
 			// The flip's end event: one of the four recorded prizes, doubled.
 			goldCards[0].ShowEndItemAndAddData();
-			Assert.Equal("15x2", goldCards[0].objNum.GetComponent<UILabel>().text);
+			Assert.Equal("15x2", Text(goldCards[0].objNum));
 			long won = AntiDataManager.LoadLongData("UD_GOLD") - 100 + Weapons.Sum(w => AntiDataManager.LoadIntData("WD_" + w + "_HAVEQUALITYPIECES"));
 			Assert.Equal(30, won);
 
@@ -153,9 +149,7 @@ namespace Game.Tests
 		public void WhenTheWallFallsTheBattleIsLostAndNothingIsSaved()
 		{
 			AntiDataManager.SaveIntData("UD_GAMELEVEL", 5);
-			MainCamera();
-			var root = UIRoot();
-			Run();
+			var root = Battlefield();
 			Achievements();
 			DefenceTable();
 			var hud = BattleHud();
@@ -169,11 +163,11 @@ namespace Game.Tests
 			// 500 + 2 % x 5 = 550 a hit against a wall of 1000.
 			enemy.GetComponent<EnemysAnmEvent>().HitWall();
 			Frames();
-			Assert.Equal("450", wall.objWallHealtText.GetComponent<UILabel>().text);
+			Assert.Equal("450", Text(wall.objWallHealtText));
 			Assert.False(RunDatas.B_GAMEOVER);
 			enemy.GetComponent<EnemysAnmEvent>().HitWall();
 			Frames(2);
-			Assert.Equal("0", wall.objWallHealtText.GetComponent<UILabel>().text);
+			Assert.Equal("0", Text(wall.objWallHealtText));
 			Assert.Equal(0, wall.objWallHealtPrg.GetComponent<UISlider>().value);
 			Assert.True(RunDatas.B_WALLDEAD);
 			Assert.True(RunDatas.B_GAMEOVER);

@@ -8,9 +8,7 @@ namespace Game.Tests
 		[Fact]
 		public void EscapePausesWithTheQuitPromptAndCancelResumes()
 		{
-			MainCamera();
-			var root = UIRoot();
-			Run();
+			var root = Battlefield();
 			// The quit prompt: its cancel button resumes the game and closes the prompt.
 			var prompt = Efx("QuitPrompt");
 			var cancel = Node<CancelQuitGameApp>("Cancel", prompt);
