@@ -24,6 +24,14 @@ public class NGUIPostLeader : MonoBehaviour
         {
             GooglePlayManager.AddGoldLeaderboardScore();
         }
+        if (bStage)
+        {
+            GooglePlayManager.AddStageLeaderboardScore();
+        }
+        if (bTime)
+        {
+            GooglePlayManager.AddTimeLeaderboardScore();
+        }
     }
 
 }

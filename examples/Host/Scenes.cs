@@ -122,6 +122,11 @@ public static class Scenes
 		slotUI.objThisIco.AddComponent<UISprite>();
 		slotUI.objThisQualityEfx = Obj("Glow", slot);
 		slotUI.objThisQualityEfx.AddComponent<ParticleSystem>();
+		// The only slot: no others to restore; the notice pop-up and the ammo bar it refreshes.
+		slotUI.objOtherClearColor = slotUI.objOtherIco = slotUI.objOtherQualityEfx = new GameObject[0];
+		slotUI.objInfo = InfoPrefab();
+		slotUI.objPrgAmmo = Obj("AmmoBar", root);
+		slotUI.objPrgAmmo.AddComponent<UISlider>();
 		var load = Obj("LoadUseWeapon").AddComponent<LoadUseWeapon>();
 		load.objShouNu = Crossbow();
 		load.objUINomalWeapon = slot;
@@ -179,10 +184,11 @@ public static class Scenes
 		for (int i = 0; i < Mathf.RoundToInt(seconds * 30); i++) Step();
 	}
 
-	// The crossbow, named as the save names it; it shoots arrows from its muzzle.
+	// The crossbow, named as the save names it and placed on its mount; it shoots arrows from its muzzle.
 	static GameObject Crossbow()
 	{
 		var bow = Prefab(PinyinHelper.GetPinyin("Crossbow"));
+		bow.transform.position = new Vector3(-7.5f, 0, 0);
 		var fire = bow.AddComponent<WeaponFire>();
 		fire.cWeapondata = bow.AddComponent<WeaponDatas>();
 		bow.AddComponent<WeaponRotate>();

@@ -7,7 +7,7 @@ namespace Game.Tests
 	/// <summary>The start's path through the host's own scenes: first launch, start a stage, the battle, its end.</summary>
 	public class HostTests : Scene
 	{
-		// First launch, then the menu's start button and the stage's go button, as a player clicks them.
+		// First launch, then the menu's start button, the weapon slot and the stage's go button, as a player clicks them.
 		static void StartBattle()
 		{
 			Scenes.Launch();
@@ -16,7 +16,11 @@ namespace Game.Tests
 			Assert.Equal("1", GameObject.Find("Level").GetComponent<UILabel>().text);
 			Press("StartButton");
 			Assert.Equal("Play", Application.loadedLevelName);
-			Assert.NotNull(GameObject.Find("shounu(Clone)"));
+			// The crossbow stands on its mount; its slot, clicked, keeps it as the weapon in use.
+			var bow = GameObject.Find("shounu(Clone)");
+			Assert.Equal(-7.5f, bow.transform.position.x);
+			Press("NormalWeaponSlot");
+			Assert.Same(bow, RunDatas.OBJ_NOWWEAPON);
 			Press("GoButton");
 		}
 

@@ -71,6 +71,24 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TimeAndStageButtonsPostPlayedTimeAndSavedLevel()
+		{
+			AntiDataManager.SaveIntData("UD_GAMELEVEL", 7);
+			var time = Add<NGUIPostLeader>(setup: p => p.bTime = true);
+			var stage = Add<NGUIPostLeader>(setup: p => p.bStage = true);
+			EngineRunner.Run(3);
+
+			Click(time);
+			Click(stage);
+			long played = (long)(Time.time * 1000f);
+			Assert.True(played >= 3000);
+			Assert.Equal(played, Social.ReportedScores["LEADERBOARD_TIME_ID"]);
+			Assert.Equal(played, AntiDataManager.LoadLongData("UD_ALLGAMETIME"));
+			Assert.Equal(7, Social.ReportedScores["LEADERBOARD_STAGE_ID"]);
+			Assert.Empty(EngineRunner.Errors);
+		}
+
+		[Fact]
 		public void NoFrameworkDialogExitButtonQuits()
 		{
 			Add<MyAdmobAds>(setup: a => a.bAdmobAdsSwitch = true);
