@@ -122,7 +122,8 @@ public class AudioManagerClass : MonoBehaviour {
     {
         if (MUSIC.Length > 0 && RunDatas.B_ISMUSIC == true)
         {
-            Destroy(GameObject.Find("Music: " + MUSIC[nCloseIndex].name).gameObject);//切り替え前のミュージックをデストロイする
+            GameObject oldMusic = GameObject.Find("Music: " + MUSIC[nCloseIndex].name);
+            if (oldMusic != null) Destroy(oldMusic);//切り替え前のミュージックをデストロイする
 
             GameObject gameObject = new GameObject("Music: " + MUSIC[nNewPlayIndex].name);//新しいミュージック
             gameObject.tag = "Music";
