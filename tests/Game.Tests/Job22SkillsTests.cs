@@ -153,6 +153,31 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void FireCaughtAgainRestartsTheBurnWithOneFlame()
+		{
+			var (_, info, _) = Battle();
+			var fire = Aimed("Fire", info, "SkillRanshao", b => b.bRanshao = true);
+			var burnt = Enemy(EnemyPrefab(health: 500), 3, -3);
+			Frames();
+			Throw(fire, Body(burnt).transform.position.x, -3);
+			EngineRunner.Run(1.5f);
+
+			// Knocked out of the fire and walking back in, the enemy burns anew under one flame.
+			var body = Body(burnt).transform;
+			body.position += new Vector3(3, 0, 0);
+			Frames();
+			body.position -= new Vector3(3, 0, 0);
+			Frames();
+			Assert.Single(Clones("Burn"));
+			EngineRunner.Run(1.8f);
+			float health = Health(burnt);
+			EngineRunner.Run(2);
+			Assert.True(Health(burnt) < health);
+			Assert.Empty(Clones("Burn"));
+			Assert.Empty(EngineRunner.Errors);
+		}
+
+		[Fact]
 		public void TheBarrageDropsAShellEveryThirdOfASecondForFiveSeconds()
 		{
 			var (_, info, _) = Battle();
