@@ -6,7 +6,7 @@ using UnityEngine;
 public class GooglePlayManager : MonoBehaviour
 {
     /// <summary>
-    /// Runs 5 seconds after Start. The unlock only reports if sign-in has finished by then, because
+    /// Runs 5 seconds after Start, and again every 5 seconds until sign-in has finished, because
     /// MyGoogleAPI skips reports for a player who is not authenticated.
     /// </summary>
     void Start()
@@ -20,10 +20,15 @@ public class GooglePlayManager : MonoBehaviour
         {
             long iAchTag = AntiDataManager.LoadIntData("UD_ACHFIRSTGAME");
 
-            // Only a stored 0 triggers the unlock. The flag is then set to 1 whether or not the
-            // report went out, so this path runs at most once per save.
+            // Only a stored 0 triggers the unlock. The flag is set to 1 once sign-in is done and the
+            // API object is registered, so this path runs at most once per save.
             if (iAchTag == 0)
             {
+                if (MyGoogleAPI.OBJ_GOOGLE == null || !Social.localUser.authenticated)
+                {
+                    Invoke("SetFirstGameAch", 5f);
+                    return;
+                }
                 UnlockFirstGameACH();
                 AntiDataManager.SaveIntData("UD_ACHFIRSTGAME", 1);
             }
@@ -91,13 +96,16 @@ public class GooglePlayManager : MonoBehaviour
         }
     }
 
+    private static float fTimeReported = 0f;
+
     public static void AddTimeLeaderboardScore()
     {
         try
         {
-            // Time.time is seconds since the game started, scaled here to milliseconds, so 125.5 s
-            // becomes 125500.
-            long lTime = (long)(Time.time * 1000f);
+            // Time.time is seconds since the game started; only the part since the last report is
+            // added, scaled here to milliseconds, so 125.5 s becomes 125500.
+            long lTime = (long)((Time.time - fTimeReported) * 1000f);
+            fTimeReported = Time.time;
 
             // The add comes before the load so the reported total includes this call's time.
             AntiDataManager.AddLongData("UD_ALLGAMETIME", lTime);

@@ -85,6 +85,35 @@ namespace Game.Tests
 			Assert.Equal(played, Social.ReportedScores["LEADERBOARD_TIME_ID"]);
 			Assert.Equal(played, AntiDataManager.LoadLongData("UD_ALLGAMETIME"));
 			Assert.Equal(7, Social.ReportedScores["LEADERBOARD_STAGE_ID"]);
+
+			// A second post adds only the time since the first.
+			float first = Time.time;
+			EngineRunner.Run(2);
+			Click(time);
+			long total = played + (long)((Time.time - first) * 1000f);
+			Assert.True(total < 6000);
+			Assert.Equal(total, Social.ReportedScores["LEADERBOARD_TIME_ID"]);
+			Assert.Equal(total, AntiDataManager.LoadLongData("UD_ALLGAMETIME"));
+			Assert.Empty(EngineRunner.Errors);
+		}
+
+		[Fact]
+		public void FirstGameAchievementWaitsForSignIn()
+		{
+			Add<GooglePlayManager>();
+			var change = Add<NGUIChanageaccount>();
+			Frames();
+			GooglePlayGames.PlayGamesPlatform.Instance.SignOut();
+
+			EngineRunner.Run(6);
+			Assert.False(Social.ReportedProgress.ContainsKey("ACHIEVEMENT_FIRST_GAME_ID"));
+			Assert.Equal(0, AntiDataManager.LoadIntData("UD_ACHFIRSTGAME"));
+
+			// Signed in later, the next try reports it and marks it done.
+			Click(change);
+			EngineRunner.Run(5);
+			Assert.Equal(100, Social.ReportedProgress["ACHIEVEMENT_FIRST_GAME_ID"]);
+			Assert.Equal(1, AntiDataManager.LoadIntData("UD_ACHFIRSTGAME"));
 			Assert.Empty(EngineRunner.Errors);
 		}
 
