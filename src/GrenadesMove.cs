@@ -36,8 +36,8 @@ public class GrenadesMove : MonoBehaviour {
         }
 
         fSYTime = Time.time - starttime;    //y已执行时间
-        // Height adds 4t − 3t² on each frame, so the object rises at first and sinks after t = 4/3
+        // Height changes at 4t − 3t² units per second, so the object rises at first and sinks after t = 4/3
         // s.
-        transform.position = new Vector3(x, 4 * fSYTime - 3 * fSYTime * fSYTime + transform.position.y, 0);
+        transform.position = new Vector3(x, (4 * fSYTime - 3 * fSYTime * fSYTime) * Time.deltaTime + transform.position.y, 0);
     }
 }
