@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job22SkillsTests : BattleScene
+	public class SkillsTests : BattleScene
 	{
 		/// <summary>The battle with the support table loaded (store 100, full) and the store bar.</summary>
 		static (GameObject root, GameObject info, UISlider store) Battle()

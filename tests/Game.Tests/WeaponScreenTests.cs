@@ -6,7 +6,7 @@ using Xunit;
 namespace Game.Tests
 {
 	/// <summary>The weapon screen as the menu scene holds it: the detail panel every weapon button fills.</summary>
-	public abstract class Job11WeaponScene : Scene
+	public abstract class WeaponScene : Scene
 	{
 		protected class Panel
 		{
@@ -141,7 +141,7 @@ namespace Game.Tests
 		protected static UISetPropertyObj[] Rows(Panel p) => p.propertyParent.GetComponentsInChildren<UISetPropertyObj>();
 	}
 
-	public class Job11WeaponScreenTests : Job11WeaponScene
+	public class WeaponScreenTests : WeaponScene
 	{
 		[Fact]
 		public void SelectingAWeaponShowsItsSavedDetails()

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job10StartStageTests : Scene
+	public class StartStageTests : Scene
 	{
 		/// <summary>The build's scenes: "Loading" holds the SceneLoad loader; the others a marker object.</summary>
 		static void RegisterScenes()

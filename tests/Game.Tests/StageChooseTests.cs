@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job09StageChooseTests : Scene
+	public class StageChooseTests : Scene
 	{
 		[Fact]
 		public void ChoosingAStageSavesItAndTheRebuiltScreenTicksIt()

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job02BuyGoldTests : Job0Scene
+	public class BuyGoldTests : MenuScene
 	{
 		/// <summary>The button that buys 1000 gold for 4 diamonds.</summary>
 		static UIBuyGold BuyGold() => Add<UIBuyGold>(setup: b => { b.lGold = 1000; b.lNeedGold = 4; b.objShowInfo = InfoPrefab(); });

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job17BattleSetupTests : BattleScene
+	public class BattleSetupTests : BattleScene
 	{
 		[Fact]
 		public void TheSavedLoadoutIsBuiltWithItsStatsAndASlotClickSwitchesWeapons()

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job23BattleEndTests : BattleScene
+	public class BattleEndTests : BattleScene
 	{
 		/// <summary>The end-of-battle check with its two screens: the victory screen fills five labels.</summary>
 		static CheckGameOver EndCheck()

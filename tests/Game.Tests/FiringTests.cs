@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job19FiringTests : BattleScene
+	public class FiringTests : BattleScene
 	{
 		/// <summary>
 		/// The battle with a crossbow (power 10, speed 80: a shot every 0.2 s) and a gattling in

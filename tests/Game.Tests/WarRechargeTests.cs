@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job12WarRechargeTests : Scene
+	public class WarRechargeTests : Scene
 	{
 		class Row { public GameObject row; public UISprite ico; public UISlider prg; public UILabel gold; public UIWarBuyAmmo buy; }
 

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job08SoundTests : Job0Scene
+	public class SoundTests : MenuScene
 	{
 		static string[] Playing(string tag) => GameObject.FindGameObjectsWithTag(tag).Select(g => g.name).ToArray();
 

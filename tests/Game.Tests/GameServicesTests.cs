@@ -6,12 +6,12 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job05GameServicesTests : Job0Scene, IDisposable
+	public class GameServicesTests : MenuScene, IDisposable
 	{
 		readonly List<string> log = new List<string>();
 
 		/// <summary>The menu with the persistent game-services object (MyGoogleAPI), which signs in at Start.</summary>
-		public Job05GameServicesTests()
+		public GameServicesTests()
 		{
 			Social.Reset();
 			Debug.Output = log.Add;

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job18EnemyWavesTests : BattleScene
+	public class EnemyWavesTests : BattleScene
 	{
 		/// <summary>
 		/// A stage 1 battle at game level <paramref name="level"/>: the spawner with ten lanes at x = 12

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job04AdsTests : Job0Scene
+	public class AdsTests : MenuScene
 	{
 		[Fact]
 		public void InterstitialShowsOnlyAfterTheCoolDown()

@@ -5,14 +5,14 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job03BuyDiamondsTests : Job0Scene, IDisposable
+	public class BuyDiamondsTests : MenuScene, IDisposable
 	{
 		readonly GameObject root;
 		readonly MyGooglePay pay;
 		readonly UILabel diamonds;
 
 		/// <summary>The shop: the billing object (MyGooglePay), a diamond label, and the diamond-pack button.</summary>
-		public Job03BuyDiamondsTests()
+		public BuyDiamondsTests()
 		{
 			Social.Reset();
 			AntiDataManager.SaveFloatData("UD_ISSHOWADS", 1);

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job16SupportTests : Scene
+	public class SupportTests : Scene
 	{
 		class Screen { public UILabel level, name, intro, data, cost; public UISupportLevelUp levelUp; public GameObject info, efx; }
 

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job07AchievementTests : Job0Scene
+	public class AchievementTests : MenuScene
 	{
 		static readonly string[] Weapons = { "BOW", "PISTOL", "MACHINEGUN", "SANDAN", "SNIPERRIFLE", "JIATELIN", "ROCK", "COOL", "JUPIAN", "SHENGBO", "JIGUANG" };
 

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job15DefenseTests : Scene
+	public class DefenseTests : Scene
 	{
 		class Screen { public UILabel name, now, next, cost; public GameObject levelUpBtn, info; public UIDefenseLevelUp levelUp; }
 

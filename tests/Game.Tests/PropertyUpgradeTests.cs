@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job13PropertyUpgradeTests : Job11WeaponScene
+	public class PropertyUpgradeTests : WeaponScene
 	{
 		/// <summary>Each property row's LV-up button opens the upgrade panel prefab: Now / Next / cost labels and the level-up button.</summary>
 		static Panel ScreenWithUpgradePanel()

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job06DailyGiftTests : Job0Scene
+	public class DailyGiftTests : MenuScene
 	{
 		static readonly string Today = DateTime.Now.ToShortDateString();
 		static readonly string Yesterday = DateTime.Now.AddDays(-1).ToShortDateString();

@@ -5,8 +5,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-	/// <summary>Scene pieces of the Job01..Job08 tests beyond Scene's: the "+N" reward pop-up and the achievement pop-ups.</summary>
-	public abstract class Job0Scene : Scene
+	/// <summary>Scene pieces of the menu screens' tests beyond Scene's: the "+N" reward pop-up and the achievement pop-ups.</summary>
+	public abstract class MenuScene : Scene
 	{
 		/// <summary>A "+N" reward pop-up prefab (UIUnityGold) whose label is on the same object.</summary>
 		protected static GameObject GoldEfxPrefab()
@@ -23,7 +23,7 @@ namespace Game.Tests
 				.Select(a => a.objSpr.GetComponent<UISprite>().spriteName + " " + Text(a.objLblLevel)).ToArray();
 	}
 
-	public class Job01FirstLaunchTests : Job0Scene
+	public class FirstLaunchTests : MenuScene
 	{
 		/// <summary>Starts the game: a new process (statics at their defaults) loading the menu scene.</summary>
 		static void Launch()

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job20WallTests : BattleScene
+	public class WallTests : BattleScene
 	{
 		/// <summary>Level 10 battle with the defence table, the wall's looks, the wall and its flash.</summary>
 		static (WallBehit wall, LoadDefenseState looks, TweenColor flash) Fort()

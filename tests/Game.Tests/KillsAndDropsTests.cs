@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job21KillsAndDropsTests : BattleScene
+	public class KillsAndDropsTests : BattleScene
 	{
 		// The engine's random sequence is seeded where the game rolls: with seed 14 the first
 		// Random.Range(0, 100) is 4 (under the 7 % drop chance), Range(0, 101) is 4 (a diamond box)

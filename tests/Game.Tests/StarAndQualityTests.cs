@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job14StarAndQualityTests : Job11WeaponScene
+	public class StarAndQualityTests : WeaponScene
 	{
 		static UIUpdateWeaponStart StarButton(Panel p) => Button<UIUpdateWeaponStart>("AddStar", s =>
 		{

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class Job24PauseTests : BattleScene
+	public class PauseTests : BattleScene
 	{
 		[Fact]
 		public void EscapePausesWithTheQuitPromptAndCancelResumes()
