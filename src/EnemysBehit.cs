@@ -136,10 +136,8 @@ public class EnemysBehit : MonoBehaviour
 		}
 		if(collision.tag == "SkillRanshao")//燃烧
 		{
-			if(objRanshaoEfxShow != null)
-				Destroy(objRanshaoEfxShow);
 			CancelInvoke("CancelRanshao");
-			CancelInvoke("RanshaoTime");
+			CancelRanshao();
 			objRanshaoEfxShow = (GameObject)Instantiate(objRanshaoEfx, new Vector3(transform.position.x+fRanshaoEfxOffx,transform.position.y+fRanshaoEfxOffy,transform.position.z),Quaternion.identity);
 			objRanshaoEfxShow.transform.parent = transform;
 			// Burn ticks once a second, starting at once, until CancelRanshao stops the repeat
