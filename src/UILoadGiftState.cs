@@ -30,13 +30,12 @@ public class UILoadGiftState : MonoBehaviour
         //确定开始日期
         int nCountIndex = 0;
 
-        // An empty saved date means no sign-in record yet. The index is advanced once, today's
-        // date is stored and the claim flag is reset to 0.
+        // An empty saved date means no sign-in record yet. The stored index is kept (day one on a
+        // new record), today's date is stored and the claim flag is reset to 0.
         string strSaveDate = AntiDataManager.LoadStringData("UD_GIFTSAVEDATE");
         if (strSaveDate == string.Empty)
         {    
             nCountIndex = AntiDataManager.LoadIntData("UD_GIFTINDEX");
-            nCountIndex++;
             AntiDataManager.SaveIntData("UD_GIFTINDEX", nCountIndex);
             AntiDataManager.SaveStringData("UD_GIFTSAVEDATE", System.DateTime.Now.ToShortDateString());
             AntiDataManager.SaveIntData("UD_GIFTISGET", 0);

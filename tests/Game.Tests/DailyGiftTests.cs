@@ -71,9 +71,15 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void ClaimedTodayIsRefusedAndTheWeekStartsAgainAfterDaySeven()
+		public void ClaimedTodayIsRefusedAndTheWeekStartsOnDayOneWhenNewOrAfterDaySeven()
 		{
-			var days = GiftPanel(Today, 2, 1);
+			var days = GiftPanel("", 0, 0);
+			Assert.Equal(new[] { true, false, false, false, false, false, false }, Claimable(days));
+			Assert.Equal(0, AntiDataManager.LoadIntData("UD_GIFTINDEX"));
+			Assert.Equal(Today, AntiDataManager.LoadStringData("UD_GIFTSAVEDATE"));
+
+			EngineRunner.Reset();
+			days = GiftPanel(Today, 2, 1);
 			Assert.All(Claimable(days), Assert.False);
 			Assert.Equal(new[] { "yiling", "yiling", "yiling", "hidden" }, days.Take(4).Select(Tile));
 			Assert.Equal(2, AntiDataManager.LoadIntData("UD_GIFTINDEX"));
